@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 
+using TalsaVo.Src.AccessFile;
 using TalsaVo.Src.Crash;
 using TalsaVo.Src.Dsg;
 
@@ -25,6 +26,7 @@ namespace TalsaVo.Src
 				// The wait animation is started before the main form is built so start-up work
 				// shows a busy indicator.
 				Wait.Instance.startAnimation("Initializing...");
+				XmlReaderWriter.Instance.readSettings();
 				LauncherDsg fen = new LauncherDsg();
 				Application.Run(fen);
 			}

@@ -15,6 +15,8 @@ namespace TalsaVo.Src.Extra
 	/// </summary>
 	public class Util
 	{
+		public const string EMPTY_STRING = "";
+
 		public static bool IsConnected()
 		{
 			int Desc;

@@ -1,0 +1,40 @@
+using System.Windows.Forms;
+
+namespace TalsaVo.Src.DTC.MFDs
+{
+    /// <summary>
+    /// Bouton OSB d'une MFD. Un click droit ouvre le menu des pages.
+    /// </summary>
+    public class OSBBtn : PictureBox
+    {
+        int m_id;
+        bool m_isSelected = false;
+        OSBMenu m_menu;
+
+        public OSBBtn()
+        {
+            m_menu = new OSBMenu(this);
+            ContextMenuStrip = m_menu;
+        }
+
+        public int ID
+        {
+            get { return m_id; }
+            set { m_id = value; }
+        }
+        public OSBMenu Menu
+        {
+            get { return m_menu; }
+        }
+        // La sélection est montrée par une bordure
+        public bool isSelected
+        {
+            get { return m_isSelected; }
+            set
+            {
+                m_isSelected = value;
+                BorderStyle = value ? BorderStyle.Fixed3D : BorderStyle.None;
+            }
+        }
+    }
+}

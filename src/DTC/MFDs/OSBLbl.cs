@@ -1,0 +1,24 @@
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace TalsaVo.Src.DTC.MFDs
+{
+    /// <summary>
+    /// Libellé d'un OSB. La sélection inverse les couleurs.
+    /// </summary>
+    public class OSBLbl : Label
+    {
+        bool m_isSelected = false;
+
+        public bool isSelected
+        {
+            get { return m_isSelected; }
+            set
+            {
+                m_isSelected = value;
+                BackColor = value ? Color.Green : Color.Black;
+                ForeColor = value ? Color.Black : Color.Green;
+            }
+        }
+    }
+}
