@@ -96,6 +96,8 @@ int WritePrivateProfileString(const char *section, const char *key, const char *
     const char *eol = strstr(data, "\r\n") ? "\r\n" : "\n";
     /* Where to cut: replace [cut_s, cut_e) with the new text. */
     char *cut_s = NULL, *cut_e = NULL, *lastkey = NULL;
+    const char *key_s = key;
+    int key_n = (int)strlen(key);
     int in = 0, found_sec = 0;
     for (char *l = data; *l; ) {
         char *nl = strchr(l, '\n');
@@ -108,6 +110,7 @@ int WritePrivateProfileString(const char *section, const char *key, const char *
             if (in && !found_sec) { found_sec = 1; lastkey = l; }
             else in = 0;
         } else if (in && k == 2 && eqi(ns, ne, key)) {
+            key_s = ns; key_n = (int)(ne - ns);  /* keep the file's spelling of the key */
             cut_s = l;
             cut_e = end;                         /* keep the line's own ending */
             if (end > l && end[-1] == '\r') cut_e = end - 1;
@@ -124,7 +127,7 @@ int WritePrivateProfileString(const char *section, const char *key, const char *
     char *ins = malloc(need);
     const char *pre = "";
     if (cut_s) {
-        snprintf(ins, need, "%s=%s", key, value);
+        snprintf(ins, need, "%.*s=%s", key_n, key_s, value);
     } else {
         if (found_sec) {                         /* after the section's last non-blank line */
             char *nl = strchr(lastkey, '\n');
