@@ -180,7 +180,7 @@ namespace TalsaVo.Tests
                 Ui.waitFor(() => standinLog().Split('\n').Length == 4);
                 string[] started = standinLog().Trim().Split('\n');
                 System.Array.Sort(started);
-                Assert.Equal("F4-BMS config editor.exe|voicesetup.exe|voiceserverBMS2.2.exe", string.Join("|", started));
+                Assert.Equal("F4-BMS config editor.exe|voiceserverBMS2.2.exe|voicesetup.exe", string.Join("|", started));
             }
             foreach (string title in new[] { "F4-BMS config editor.exe", "voicesetup.exe", "voiceserverBMS2.2.exe" }) { Environnement.closeWindow(title, true); }
         }
