@@ -195,16 +195,16 @@ namespace TalsaVo.Src.UC.LauncherUC
         }
 
         /// <summary>
-        /// Sets the controls to the state shown when no config is loaded; blue and hi-fi follow
-        /// because each is the other button in its group.
+        /// Sets the controls to the state shown when no config is loaded; blue and hi-fi are
+        /// checked, since unchecking the other button of a group checks neither.
         /// </summary>
         public void resetData()
         {
             this.ipHostCommsCBox.Items.Clear();
             this.ipHostCommsCBox.Text = "0.0.0.0";
             this.ivcChkBox.Checked = false;
-            this.lowfiRdBtn.Checked = false;
-            this.redRdBtn.Checked = false;
+            this.hifiRdBtn.Checked = true;
+            this.blueRdBtn.Checked = true;
         }
 
         public Boolean reloadData()
