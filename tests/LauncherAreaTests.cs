@@ -13,7 +13,7 @@ namespace TalsaVo.Tests
     [Collection("launcher")]
     public class LauncherAreaTests
     {
-        public static LauncherDsg open()
+        internal static LauncherDsg open()
         {
             LauncherDsg dsg = new LauncherDsg();
             dsg.Show();
@@ -21,13 +21,13 @@ namespace TalsaVo.Tests
             return dsg;
         }
 
-        public static string standinLog(string folder = "")
+        internal static string standinLog(string folder = "")
         {
             string log = Path.Combine(Sandbox.Install, folder, "standin.log");
             return File.Exists(log) ? File.ReadAllText(log) : "";
         }
 
-        public static void resetInstall()
+        internal static void resetInstall()
         {
             Sandbox.resetSettings();
             foreach (string file in new[] { "FalconBMS.cfg", "phonebkn.ini", "config/Viper.ini" }) { Sandbox.resetFile(file); }

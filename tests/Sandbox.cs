@@ -81,7 +81,7 @@ namespace TalsaVo.Tests
             run("bash", Path.Combine(Repo, "stubs/servers.sh") + " stop");
             foreach (string name in new[] { "settings.xml", "CrashLog.txt" }) { File.Delete(Path.Combine(Application.StartupPath, name)); }
             Directory.Delete(Path.Combine(Application.StartupPath, "images"), true);
-            if (m_xvfb != null) { m_xvfb.Kill(); }
+            if (m_xvfb != null && !m_xvfb.HasExited) { m_xvfb.Kill(); }
         }
     }
 
@@ -95,6 +95,7 @@ namespace TalsaVo.Tests
         public string Answer = "OK";
         public Func<Form, bool> Handler;
         private readonly System.Windows.Forms.Timer m_timer = new System.Windows.Forms.Timer();
+        private readonly HashSet<Form> m_answered = new HashSet<Form>();
 
         public Dialogs()
         {
@@ -103,23 +104,40 @@ namespace TalsaVo.Tests
             m_timer.Start();
         }
 
+        /// <summary>
+        /// Each box is answered once, from the message loop rather than from the timer's tick, so
+        /// that the timer goes on answering the boxes that an answer opens in turn.
+        /// </summary>
         private void closeOpenDialogs()
         {
-            List<Form> forms = new List<Form>();
-            foreach (Form f in Application.OpenForms) { forms.Add(f); }
-            foreach (Form form in forms)
+            foreach (Form form in Application.OpenForms)
             {
-                if (!form.Modal || !form.Visible) { continue; }
-                if (Handler != null && Handler(form)) { continue; }
-                string text = form.Text;
-                foreach (FieldInfo field in form.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance))
-                {
-                    if (field.FieldType == typeof(string)) { text += "|" + field.GetValue(form); }
-                }
-                Seen.Add(text);
-                Button button = findButton(form, Answer);
-                if (button != null) { button.PerformClick(); } else { form.Close(); }
+                if (!form.Modal || !form.Visible || m_answered.Contains(form)) { continue; }
+                m_answered.Add(form);
+                form.BeginInvoke(new MethodInvoker(delegate { answer(form); }));
             }
+        }
+
+        private void answer(Form form)
+        {
+            try
+            {
+                if (Handler != null && Handler(form)) { return; }
+            }
+            catch (Exception ex)
+            {
+                Seen.Add("handler failed: " + ex);
+                form.Close();
+                return;
+            }
+            string text = form.Text;
+            foreach (FieldInfo field in form.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance))
+            {
+                if (field.FieldType == typeof(string)) { text += "|" + field.GetValue(form); }
+            }
+            Seen.Add(text);
+            Button button = findButton(form, Answer);
+            if (button != null) { button.PerformClick(); } else { form.Close(); }
         }
 
         public static Button findButton(Control parent, string text)

@@ -341,42 +341,42 @@ namespace TalsaVo.Src.UC.FileTransfertUC
                 {
                     Datas.Instance.FtpProfil = profileName;
 
-                    //remplace [\] par [/]
-                    iniDirTxtBox.Text = iniDirTxtBox.Text.Replace(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar);
-                    tacDirTxtBox.Text = tacDirTxtBox.Text.Replace(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar);
-                    dtcDirTxtBox.Text = dtcDirTxtBox.Text.Replace(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar);
+                    //remplace [\] par [/] : chemins FTP et HTTP, quel que soit le système
+                    iniDirTxtBox.Text = iniDirTxtBox.Text.Replace('\\', '/');
+                    tacDirTxtBox.Text = tacDirTxtBox.Text.Replace('\\', '/');
+                    dtcDirTxtBox.Text = dtcDirTxtBox.Text.Replace('\\', '/');
 
-                    if (!iniDirTxtBox.Text.StartsWith(Path.AltDirectorySeparatorChar.ToString()))
+                    if (!iniDirTxtBox.Text.StartsWith("/"))
                     {
-                        iniDirTxtBox.Text = Path.AltDirectorySeparatorChar + iniDirTxtBox.Text;
+                        iniDirTxtBox.Text = '/' + iniDirTxtBox.Text;
                     }
-                    if (!tacDirTxtBox.Text.StartsWith(Path.AltDirectorySeparatorChar.ToString()))
+                    if (!tacDirTxtBox.Text.StartsWith("/"))
                     {
-                        tacDirTxtBox.Text = Path.AltDirectorySeparatorChar + tacDirTxtBox.Text;
+                        tacDirTxtBox.Text = '/' + tacDirTxtBox.Text;
                     }
-                    if (!dtcDirTxtBox.Text.StartsWith(Path.AltDirectorySeparatorChar.ToString()))
+                    if (!dtcDirTxtBox.Text.StartsWith("/"))
                     {
-                        dtcDirTxtBox.Text = Path.AltDirectorySeparatorChar + dtcDirTxtBox.Text;
+                        dtcDirTxtBox.Text = '/' + dtcDirTxtBox.Text;
                     }
 
-                    char[] toBeTrimmed = new[] { Path.AltDirectorySeparatorChar };
-                    if (ftpAddressTxtBox.Text.EndsWith(Path.AltDirectorySeparatorChar.ToString()))
+                    char[] toBeTrimmed = new[] { '/' };
+                    if (ftpAddressTxtBox.Text.EndsWith("/"))
                     {
                         ftpAddressTxtBox.Text = ftpAddressTxtBox.Text.TrimEnd(toBeTrimmed);
                     }
-                    if (httpAddressTxtBox.Text.EndsWith(Path.AltDirectorySeparatorChar.ToString()))
+                    if (httpAddressTxtBox.Text.EndsWith("/"))
                     {
                         httpAddressTxtBox.Text = httpAddressTxtBox.Text.TrimEnd(toBeTrimmed);
                     }
-                    if (iniDirTxtBox.Text.EndsWith(Path.AltDirectorySeparatorChar.ToString()))
+                    if (iniDirTxtBox.Text.EndsWith("/"))
                     {
                         iniDirTxtBox.Text = iniDirTxtBox.Text.TrimEnd(toBeTrimmed);
                     }
-                    if (tacDirTxtBox.Text.EndsWith(Path.AltDirectorySeparatorChar.ToString()))
+                    if (tacDirTxtBox.Text.EndsWith("/"))
                     {
                         tacDirTxtBox.Text = tacDirTxtBox.Text.TrimEnd(toBeTrimmed);
                     }
-                    if (dtcDirTxtBox.Text.EndsWith(Path.AltDirectorySeparatorChar.ToString()))
+                    if (dtcDirTxtBox.Text.EndsWith("/"))
                     {
                         dtcDirTxtBox.Text = dtcDirTxtBox.Text.TrimEnd(toBeTrimmed);
                     }
