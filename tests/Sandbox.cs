@@ -105,11 +105,12 @@ namespace TalsaVo.Tests
         }
 
         /// <summary>
-        /// Each box is answered once, from the message loop rather than from the timer's tick, so
+        /// Each box is answered once each time it shows, from the message loop rather than from the timer's tick, so
         /// that the timer goes on answering the boxes that an answer opens in turn.
         /// </summary>
         private void closeOpenDialogs()
         {
+            m_answered.RemoveWhere(f => !f.Visible);
             foreach (Form form in Application.OpenForms)
             {
                 if (!form.Modal || !form.Visible || m_answered.Contains(form)) { continue; }
