@@ -6,7 +6,9 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using TalsaVo.Src.AccessFile;
+using TalsaVo.Src.Dsg;
 using TalsaVo.Src.Extra;
+using TalsaVo.Src.Forms;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -110,6 +112,10 @@ namespace TalsaVo.Tests
         /// </summary>
         private void closeOpenDialogs()
         {
+            // The launcher's busy animation shows its window from a worker thread, which Mono's
+            // X11 driver does not survive in a long run: tests stop it before it shows.
+            WaitDsg wait = Ui.field<WaitDsg>(Wait.Instance, "dsg");
+            if (wait != null) { wait.Stop = true; }
             m_answered.RemoveWhere(f => !f.Visible);
             foreach (Form form in Application.OpenForms)
             {

@@ -54,7 +54,7 @@ namespace TalsaVo.Src.Extra
 			try
 			{
 				// Backslashes become forward slashes so a URL built with Path.Combine still opens.
-				url = url.Replace(System.IO.Path.DirectorySeparatorChar, System.IO.Path.AltDirectorySeparatorChar);
+				url = url.Replace('\\', '/');
 				stream = client.OpenRead(url);
 				sr = new StreamReader(stream);
 				int cpt = 0;

@@ -24,7 +24,8 @@ namespace TalsaVo.Src.FileTransfert
 		private FtpWebRequest createRequest(string remotePath, string method)
 		{
 			string path = Path.Combine(m_remotePath, remotePath).Replace('\\', '/').TrimStart('.', '/');
-			FtpWebRequest request = (FtpWebRequest)WebRequest.Create(m_address + "/" + path);
+			// Names may hold '#', '%' or spaces: each folder and file name is escaped for the URI.
+			FtpWebRequest request = (FtpWebRequest)WebRequest.Create(m_address + "/" + String.Join("/", Array.ConvertAll(path.Split('/'), Uri.EscapeDataString)));
 			request.Credentials = m_credential;
 			request.Method = method;
 			request.KeepAlive = false;

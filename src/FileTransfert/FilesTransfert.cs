@@ -149,13 +149,13 @@ namespace TalsaVo.Src.FileTransfert
                 for (int i = 0; i < nbRows - 1; i++)
                 {
                     DataGridViewCell cell = grid.Rows[i].Cells["DateFile"];
-                    tabValues = cell.Value.ToString().Split('/');
+                    tabValues = ((DateTime)cell.Value).ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture).Split('/');
                     tabValues[2] = tabValues[2].Split(' ')[0];
 
                     date1 = new DateTime(Convert.ToInt32(tabValues[2]), Convert.ToInt16(tabValues[1]), Convert.ToInt16(tabValues[0]));
 
                     cell = grid.Rows[i + 1].Cells["DateFile"];
-                    tabValues = cell.Value.ToString().Split('/');
+                    tabValues = ((DateTime)cell.Value).ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture).Split('/');
                     tabValues[2] = tabValues[2].Split(' ')[0];
 
                     date2 = new DateTime(Convert.ToInt32(tabValues[2]), Convert.ToInt16(tabValues[1]), Convert.ToInt16(tabValues[0]));

@@ -486,7 +486,7 @@ namespace TalsaVo.Src.UC.FileTransfertUC
 				for (int i = 0; i < tabData.Length; i++)
 				{
 					var file = tabData[i].Split('|');
-					var row = new object[] { i + 1, file[1], Convert.ToDateTime(file[2]), file[3] };
+					var row = new object[] { i + 1, file[1], DateTime.ParseExact(file[2], "dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture), file[3] };
 					this.dataGridViewFile.Rows.Add(row);
 
 				}
