@@ -715,27 +715,37 @@ namespace TalsaVo.Src
 
         public void navRadioBox_CheckedChanged(object sender, EventArgs e)
         {
-            m_mfdsInit.changeAvioMode(AvioModes.NAV);
+            // Raised for the button left too: only the one checked changes the mode.
+            if (((RadioButton)sender).Checked)
+                m_mfdsInit.changeAvioMode(AvioModes.NAV);
         }
 
         public void aaRadioBox_CheckedChanged(object sender, EventArgs e)
         {
-            m_mfdsInit.changeAvioMode(AvioModes.AA);
+            // Raised for the button left too: only the one checked changes the mode.
+            if (((RadioButton)sender).Checked)
+                m_mfdsInit.changeAvioMode(AvioModes.AA);
         }
 
         public void agRadioBox_CheckedChanged(object sender, EventArgs e)
         {
-            m_mfdsInit.changeAvioMode(AvioModes.AG);
+            // Raised for the button left too: only the one checked changes the mode.
+            if (((RadioButton)sender).Checked)
+                m_mfdsInit.changeAvioMode(AvioModes.AG);
         }
 
         public void dgftRadioBox_CheckedChanged(object sender, EventArgs e)
         {
-            m_mfdsInit.changeAvioMode(AvioModes.DGFT);
+            // Raised for the button left too: only the one checked changes the mode.
+            if (((RadioButton)sender).Checked)
+                m_mfdsInit.changeAvioMode(AvioModes.DGFT);
         }
 
         public void mrmRadioBox_CheckedChanged(object sender, EventArgs e)
         {
-            m_mfdsInit.changeAvioMode(AvioModes.MRM);
+            // Raised for the button left too: only the one checked changes the mode.
+            if (((RadioButton)sender).Checked)
+                m_mfdsInit.changeAvioMode(AvioModes.MRM);
         }
 
         private void commsEWSConfigBtn_Click(object sender, EventArgs e)
