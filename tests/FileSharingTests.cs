@@ -105,7 +105,7 @@ namespace TalsaVo.Tests
                     return true;
                 };
                 doubleClick(files, "wing.ini");
-                Assert.Equal("", IniFile.getValue("COMMS", "Comm1Freq1", Datas.Instance.PilotIniPath) == "299900" ? "merged" : "");
+                Assert.NotEqual("299900", IniFile.getValue("COMMS", "Comm1Freq1", Datas.Instance.PilotIniPath));
 
                 string modifications = null;
                 dialogs.Handler = delegate(Form form)
@@ -133,6 +133,7 @@ namespace TalsaVo.Tests
                 Assert.Contains("has been successfully merged", dialogs.All);
                 Assert.Equal("299900", IniFile.getValue("COMMS", "Comm1Freq1", Datas.Instance.PilotIniPath));
                 Assert.NotEqual("7", IniFile.getValue("EWS", "ChaffBQ1", Datas.Instance.PilotIniPath));
+                Assert.Equal("299900", Ui.field<DataGridView>(Ui.field<TalsaVo.Src.UC.DTCUC.FrequenceTabUC>(dsg, "uhfFrequenceTabUC"), "ui_freqGridView").Rows[0].Cells[1].Value);
             }
         }
 
