@@ -131,6 +131,7 @@ namespace TalsaVo.Tests
                 Assert.Contains("Comm1Freq1=299900", modifications);
                 Assert.DoesNotContain("[EWS]", modifications);
                 Assert.Contains("has been successfully merged", dialogs.All);
+                Ui.pump(1000);
                 Assert.Equal("299900", IniFile.getValue("COMMS", "Comm1Freq1", Datas.Instance.PilotIniPath));
                 Assert.NotEqual("7", IniFile.getValue("EWS", "ChaffBQ1", Datas.Instance.PilotIniPath));
                 Assert.Equal("299900", Ui.field<DataGridView>(Ui.field<TalsaVo.Src.UC.DTCUC.FrequenceTabUC>(dsg, "uhfFrequenceTabUC"), "ui_freqGridView").Rows[0].Cells[1].Value);

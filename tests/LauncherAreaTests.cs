@@ -17,7 +17,8 @@ namespace TalsaVo.Tests
         {
             LauncherDsg dsg = new LauncherDsg();
             dsg.Show();
-            Ui.pump(200);
+            // The MFDs load on worker threads: they are left to finish before a test goes on.
+            Ui.pump(1000);
             return dsg;
         }
 
@@ -154,6 +155,7 @@ namespace TalsaVo.Tests
                 };
                 dsg.browseBtn.PerformClick();
                 Assert.Contains("OF Version has been successfully changed.", dialogs.All);
+                Ui.pump(1000);
                 Assert.Equal(second, Falcon.Instance.FalconDir);
                 Assert.Equal(second, dsg.falconDirTxtBox.Text);
                 Assert.False(Ui.field<MpCriticalOptionsUC>(dsg, "mpCriticalOptionsUC").TreesChkBox.Checked);
@@ -163,6 +165,7 @@ namespace TalsaVo.Tests
                 Assert.Contains("The directory is not an OF Directory.", dialogs.All);
                 chosen = Sandbox.Install;
                 dsg.browseBtn.PerformClick();
+                Ui.pump(1000);
                 Assert.Equal(Sandbox.Install, Falcon.Instance.FalconDir);
             }
         }

@@ -98,9 +98,23 @@ namespace TalsaVo.Tests
         public Func<Form, bool> Handler;
         private readonly System.Windows.Forms.Timer m_timer = new System.Windows.Forms.Timer();
         private readonly HashSet<Form> m_answered = new HashSet<Form>();
+        private volatile bool m_disposed;
 
         public Dialogs()
         {
+            // The launcher's busy animation shows its window from a worker thread after a second,
+            // which Mono's X11 driver does not survive in a long run: it is stopped before it shows.
+            Thread stopper = new Thread(delegate()
+            {
+                while (!m_disposed)
+                {
+                    WaitDsg wait = Ui.field<WaitDsg>(Wait.Instance, "dsg");
+                    if (wait != null) { wait.Stop = true; }
+                    Thread.Sleep(10);
+                }
+            });
+            stopper.IsBackground = true;
+            stopper.Start();
             m_timer.Interval = 50;
             m_timer.Tick += delegate { closeOpenDialogs(); };
             m_timer.Start();
@@ -112,10 +126,6 @@ namespace TalsaVo.Tests
         /// </summary>
         private void closeOpenDialogs()
         {
-            // The launcher's busy animation shows its window from a worker thread, which Mono's
-            // X11 driver does not survive in a long run: tests stop it before it shows.
-            WaitDsg wait = Ui.field<WaitDsg>(Wait.Instance, "dsg");
-            if (wait != null) { wait.Stop = true; }
             m_answered.RemoveWhere(f => !f.Visible);
             foreach (Form form in Application.OpenForms)
             {
@@ -162,6 +172,7 @@ namespace TalsaVo.Tests
 
         public void Dispose()
         {
+            m_disposed = true;
             m_timer.Stop();
             m_timer.Dispose();
         }
