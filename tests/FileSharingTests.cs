@@ -105,6 +105,7 @@ namespace TalsaVo.Tests
                     return true;
                 };
                 doubleClick(files, "wing.ini");
+                Assert.True(dsg.Enabled);
                 Assert.NotEqual("299900", IniFile.getValue("COMMS", "Comm1Freq1", Datas.Instance.PilotIniPath));
 
                 string modifications = null;
@@ -131,6 +132,7 @@ namespace TalsaVo.Tests
                 Assert.Contains("Comm1Freq1=299900", modifications);
                 Assert.DoesNotContain("[EWS]", modifications);
                 Assert.Contains("has been successfully merged", dialogs.All);
+                Assert.True(dsg.Enabled);
                 Ui.pump(1000);
                 Assert.Equal("299900", IniFile.getValue("COMMS", "Comm1Freq1", Datas.Instance.PilotIniPath));
                 Assert.NotEqual("7", IniFile.getValue("EWS", "ChaffBQ1", Datas.Instance.PilotIniPath));

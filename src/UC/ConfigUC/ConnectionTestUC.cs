@@ -203,14 +203,14 @@ namespace TalsaVo.Src.UC.ConfigUC
 			this.hostCBox.FormattingEnabled = true;
 			this.hostCBox.Location = new System.Drawing.Point(60, 27);
 			this.hostCBox.Name = "hostCBox";
-			this.hostCBox.Size = new System.Drawing.Size(280, 21);
+			this.hostCBox.Size = new System.Drawing.Size(220, 21);
 			this.hostCBox.TabIndex = 1;
 			// 
 			// launchTestBtn
 			// 
-			this.launchTestBtn.Location = new System.Drawing.Point(355, 25);
+			this.launchTestBtn.Location = new System.Drawing.Point(295, 25);
 			this.launchTestBtn.Name = "launchTestBtn";
-			this.launchTestBtn.Size = new System.Drawing.Size(90, 23);
+			this.launchTestBtn.Size = new System.Drawing.Size(75, 23);
 			this.launchTestBtn.TabIndex = 2;
 			this.launchTestBtn.Text = "Test";
 			this.launchTestBtn.UseVisualStyleBackColor = true;
@@ -224,7 +224,7 @@ namespace TalsaVo.Src.UC.ConfigUC
 			// port2934PicBox
 			// 
 			this.port2934PicBox.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.port2934PicBox.Location = new System.Drawing.Point(60, 80);
+			this.port2934PicBox.Location = new System.Drawing.Point(40, 80);
 			this.port2934PicBox.Name = "port2934PicBox";
 			this.port2934PicBox.Size = new System.Drawing.Size(18, 18);
 			this.port2934PicBox.TabIndex = 3;
@@ -233,7 +233,7 @@ namespace TalsaVo.Src.UC.ConfigUC
 			// port2935PicBox
 			// 
 			this.port2935PicBox.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.port2935PicBox.Location = new System.Drawing.Point(160, 80);
+			this.port2935PicBox.Location = new System.Drawing.Point(130, 80);
 			this.port2935PicBox.Name = "port2935PicBox";
 			this.port2935PicBox.Size = new System.Drawing.Size(18, 18);
 			this.port2935PicBox.TabIndex = 4;
@@ -242,7 +242,7 @@ namespace TalsaVo.Src.UC.ConfigUC
 			// port2936PicBox
 			// 
 			this.port2936PicBox.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.port2936PicBox.Location = new System.Drawing.Point(260, 80);
+			this.port2936PicBox.Location = new System.Drawing.Point(220, 80);
 			this.port2936PicBox.Name = "port2936PicBox";
 			this.port2936PicBox.Size = new System.Drawing.Size(18, 18);
 			this.port2936PicBox.TabIndex = 5;
@@ -251,7 +251,7 @@ namespace TalsaVo.Src.UC.ConfigUC
 			// port2937PicBox
 			// 
 			this.port2937PicBox.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.port2937PicBox.Location = new System.Drawing.Point(360, 80);
+			this.port2937PicBox.Location = new System.Drawing.Point(310, 80);
 			this.port2937PicBox.Name = "port2937PicBox";
 			this.port2937PicBox.Size = new System.Drawing.Size(18, 18);
 			this.port2937PicBox.TabIndex = 6;
@@ -260,7 +260,7 @@ namespace TalsaVo.Src.UC.ConfigUC
 			// port2934Lbl
 			// 
 			this.port2934Lbl.AutoSize = true;
-			this.port2934Lbl.Location = new System.Drawing.Point(84, 83);
+			this.port2934Lbl.Location = new System.Drawing.Point(64, 83);
 			this.port2934Lbl.Name = "port2934Lbl";
 			this.port2934Lbl.Size = new System.Drawing.Size(31, 13);
 			this.port2934Lbl.TabIndex = 7;
@@ -269,7 +269,7 @@ namespace TalsaVo.Src.UC.ConfigUC
 			// port2935Lbl
 			// 
 			this.port2935Lbl.AutoSize = true;
-			this.port2935Lbl.Location = new System.Drawing.Point(184, 83);
+			this.port2935Lbl.Location = new System.Drawing.Point(154, 83);
 			this.port2935Lbl.Name = "port2935Lbl";
 			this.port2935Lbl.Size = new System.Drawing.Size(31, 13);
 			this.port2935Lbl.TabIndex = 8;
@@ -278,7 +278,7 @@ namespace TalsaVo.Src.UC.ConfigUC
 			// port2936Lbl
 			// 
 			this.port2936Lbl.AutoSize = true;
-			this.port2936Lbl.Location = new System.Drawing.Point(284, 83);
+			this.port2936Lbl.Location = new System.Drawing.Point(244, 83);
 			this.port2936Lbl.Name = "port2936Lbl";
 			this.port2936Lbl.Size = new System.Drawing.Size(31, 13);
 			this.port2936Lbl.TabIndex = 9;
@@ -287,7 +287,7 @@ namespace TalsaVo.Src.UC.ConfigUC
 			// port2937Lbl
 			// 
 			this.port2937Lbl.AutoSize = true;
-			this.port2937Lbl.Location = new System.Drawing.Point(384, 83);
+			this.port2937Lbl.Location = new System.Drawing.Point(334, 83);
 			this.port2937Lbl.Name = "port2937Lbl";
 			this.port2937Lbl.Size = new System.Drawing.Size(31, 13);
 			this.port2937Lbl.TabIndex = 10;

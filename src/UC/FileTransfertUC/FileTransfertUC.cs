@@ -611,7 +611,7 @@ namespace TalsaVo.Src.UC.FileTransfertUC
 
 		private void cancelBtn_Click(Object sender, EventArgs e)
 		{
-			mergeForm.Dispose();
+			mergeForm.Close();
 		}
 
 		public void mergeBtn_Click(Object sender, EventArgs e)
@@ -627,7 +627,7 @@ namespace TalsaVo.Src.UC.FileTransfertUC
 				System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 				writeNewValueInFile();
 			}
-			this.mergeForm.Dispose();
+			this.mergeForm.Close();
 
 			System.Windows.Forms.Cursor.Current = cur;
 			File.Delete(tempFilePath);
