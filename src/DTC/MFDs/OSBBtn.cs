@@ -1,3 +1,4 @@
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace TalsaVo.Src.DTC.MFDs
@@ -26,14 +27,16 @@ namespace TalsaVo.Src.DTC.MFDs
         {
             get { return m_menu; }
         }
-        // La sélection est montrée par une bordure
+        // La sélection est montrée par un cadre vert (changer la bordure recrée la fenêtre et
+        // ferme le menu ouvert par le même click droit)
         public bool isSelected
         {
             get { return m_isSelected; }
             set
             {
                 m_isSelected = value;
-                BorderStyle = value ? BorderStyle.Fixed3D : BorderStyle.None;
+                Padding = new Padding(value ? 3 : 0);
+                BackColor = value ? Color.Lime : Color.Empty;
             }
         }
     }

@@ -10,6 +10,16 @@ namespace TalsaVo.Src.DTC.MFDs
     {
         bool m_isSelected = false;
 
+        /// <summary>
+        /// Taille fixe : le chargement en tâche de fond change le texte, et un redimensionnement
+        /// hors du thread de l'interface n'atteint pas la fenêtre (le texte n'est plus dessiné).
+        /// </summary>
+        public override bool AutoSize
+        {
+            get { return false; }
+            set { }
+        }
+
         public bool isSelected
         {
             get { return m_isSelected; }
