@@ -715,35 +715,32 @@ namespace TalsaVo.Src
 
         public void navRadioBox_CheckedChanged(object sender, EventArgs e)
         {
-            // Raised for the button left too: only the one checked changes the mode.
+            // Each mode button raises its event for the button left too: only the one checked
+            // changes the mode.
             if (((RadioButton)sender).Checked)
                 m_mfdsInit.changeAvioMode(AvioModes.NAV);
         }
 
         public void aaRadioBox_CheckedChanged(object sender, EventArgs e)
         {
-            // Raised for the button left too: only the one checked changes the mode.
             if (((RadioButton)sender).Checked)
                 m_mfdsInit.changeAvioMode(AvioModes.AA);
         }
 
         public void agRadioBox_CheckedChanged(object sender, EventArgs e)
         {
-            // Raised for the button left too: only the one checked changes the mode.
             if (((RadioButton)sender).Checked)
                 m_mfdsInit.changeAvioMode(AvioModes.AG);
         }
 
         public void dgftRadioBox_CheckedChanged(object sender, EventArgs e)
         {
-            // Raised for the button left too: only the one checked changes the mode.
             if (((RadioButton)sender).Checked)
                 m_mfdsInit.changeAvioMode(AvioModes.DGFT);
         }
 
         public void mrmRadioBox_CheckedChanged(object sender, EventArgs e)
         {
-            // Raised for the button left too: only the one checked changes the mode.
             if (((RadioButton)sender).Checked)
                 m_mfdsInit.changeAvioMode(AvioModes.MRM);
         }
