@@ -1,5 +1,6 @@
 /* Stand-in for the simulator (F4-BMS.exe) and every companion program the launcher starts
-   (config editor, voice setup/server, HOTASCompiler, TrackIR, TeamSpeak). One program copied
+   (config editor, voice setup/server, HOTASCompiler, TrackIR, TeamSpeak) and for Windows' file
+   manager (explorer.exe, which the launcher opens on the install folder). One program copied
    under each name. It logs its command line to standin.log next to itself, registers a window
    in the user32 stub table (see user32.c) and waits for SIGTERM/SIGINT
    (HOTASCompiler.exe /LOADER exits after 2 s). */

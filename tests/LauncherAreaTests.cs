@@ -51,6 +51,22 @@ namespace TalsaVo.Tests
         }
 
         [Fact]
+        public void FolderPictureOpensTheInstallInTheFileManager()
+        {
+            string windows = Path.Combine(Sandbox.Repo, "stubs/build/windows");
+            string log = Path.Combine(windows, "standin.log");
+            File.Delete(log);
+            System.Environment.SetEnvironmentVariable("windir", windows);
+            using (new Dialogs())
+            using (LauncherDsg dsg = open())
+            {
+                Ui.call(Ui.field<PictureBox>(dsg, "explorerPicture"), "OnClick", System.EventArgs.Empty);
+                Ui.waitFor(() => File.Exists(log) && File.ReadAllText(log) == "explorer.exe " + Sandbox.Install + "\n");
+            }
+            Environnement.closeWindow("explorer.exe", true);
+        }
+
+        [Fact]
         public void ApplyWritesMultiplayerOptionsAndTheater()
         {
             resetInstall();
@@ -197,7 +213,7 @@ namespace TalsaVo.Tests
                 "<Profiles>", "<Params>",
                 "<profile name=\"Online\">", "<Hires>1</Hires>", "<BandWidth>0</BandWidth>", "</profile>",
                 "<Devices>", "<profile name=\"Check\">", "<TrackIR>1</TrackIR>", "</profile>", "</Devices>",
-                "<TS>", "<profile name=\"TS\">", "<Delay>0</Delay>", "<Close>1</Close>", "</profile>", "</TS>",
+                "<TS>", "<profile name=\"TS\">", "<Delay>1</Delay>", "<Close>1</Close>", "</profile>", "</TS>",
                 "<ProgsAtStart>", "<profile name=\"C:\\prog.exe\">", "<Args>-x</Args>", "</profile>", "</ProgsAtStart>",
                 "<Game_host>", "<profile name=\"Wing\">", "<Ip>10.0.0.1</Ip>", "</profile>", "</Game_host>",
                 "<ftp>", "<profile name=\"Squadron\">", "<Port>21</Port>", "</profile>", "</ftp>",
@@ -208,6 +224,7 @@ namespace TalsaVo.Tests
             Assert.False(Settings.Instance.Online.BandWidth);
             Assert.True(Settings.Instance.Devices.Check.TrackIR);
             Assert.True(Settings.Instance.TS.Close);
+            Assert.Equal(1, Settings.Instance.TS.Delay);
             Assert.Equal("C:\\prog.exe=-x", Settings.Instance.ProgsAtStart[0].Desc + "=" + Settings.Instance.ProgsAtStart[0].Value);
             Assert.Equal("Wing=10.0.0.1", Settings.Instance.GameHost[0].Desc + "=" + Settings.Instance.GameHost[0].Value);
             Assert.Equal("Squadron", Settings.Instance.FTP[0].Name);

@@ -6,9 +6,7 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using TalsaVo.Src.AccessFile;
-using TalsaVo.Src.Dsg;
 using TalsaVo.Src.Extra;
-using TalsaVo.Src.Forms;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -29,13 +27,13 @@ namespace TalsaVo.Tests
         public static readonly string Work = Path.Combine(Path.GetTempPath(), "talsavo-tests");
         public static readonly string Install = Path.Combine(Work, "install");
         public static readonly string WebRoot = Path.Combine(Work, "web");
-        private Process m_xvfb;
 
         public Sandbox()
         {
             if (Environment.GetEnvironmentVariable("DISPLAY") == null)
             {
-                m_xvfb = Process.Start("Xvfb", ":77 -screen 0 1280x900x24");
+                // Ends with its last client, the test host, which keeps its connection until it exits.
+                Process.Start("Xvfb", ":77 -screen 0 1280x900x24 -terminate");
                 Thread.Sleep(1000);
                 Environment.SetEnvironmentVariable("DISPLAY", ":77");
             }
@@ -83,7 +81,6 @@ namespace TalsaVo.Tests
             run("bash", Path.Combine(Repo, "stubs/servers.sh") + " stop");
             foreach (string name in new[] { "settings.xml", "CrashLog.txt" }) { File.Delete(Path.Combine(Application.StartupPath, name)); }
             Directory.Delete(Path.Combine(Application.StartupPath, "images"), true);
-            if (m_xvfb != null && !m_xvfb.HasExited) { m_xvfb.Kill(); }
         }
     }
 
@@ -98,23 +95,9 @@ namespace TalsaVo.Tests
         public Func<Form, bool> Handler;
         private readonly System.Windows.Forms.Timer m_timer = new System.Windows.Forms.Timer();
         private readonly HashSet<Form> m_answered = new HashSet<Form>();
-        private volatile bool m_disposed;
 
         public Dialogs()
         {
-            // The launcher's busy animation shows its window from a worker thread after a second,
-            // which Mono's X11 driver does not survive in a long run: it is stopped before it shows.
-            Thread stopper = new Thread(delegate()
-            {
-                while (!m_disposed)
-                {
-                    WaitDsg wait = Ui.field<WaitDsg>(Wait.Instance, "dsg");
-                    if (wait != null) { wait.Stop = true; }
-                    Thread.Sleep(10);
-                }
-            });
-            stopper.IsBackground = true;
-            stopper.Start();
             m_timer.Interval = 50;
             m_timer.Tick += delegate { closeOpenDialogs(); };
             m_timer.Start();
@@ -172,7 +155,6 @@ namespace TalsaVo.Tests
 
         public void Dispose()
         {
-            m_disposed = true;
             m_timer.Stop();
             m_timer.Dispose();
         }

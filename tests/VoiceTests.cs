@@ -70,6 +70,8 @@ namespace TalsaVo.Tests
                 Ui.field<ComboBox>(client.paramMpUC, "ipHostGameCBox").Text = "127.0.0.2";
                 Ui.field<Button>(client.paramMpUC, "autoConfBtn").PerformClick();
                 Assert.Contains("Online settings have been successfully applied.", dialogs.All);
+                Ui.pump(3500);
+                Assert.DoesNotContain("Remote host did not respond on port 2934 (Tcp). ", dialogs.All);
                 Assert.True(client.paramMpUC.BWChkBox.Checked);
                 Assert.Equal("2048", client.paramMpUC.BWTxtBox.Text);
                 Assert.Equal("127.0.0.9", Ui.field<ComboBox>(client.ivcUC, "ipHostCommsCBox").Text);

@@ -65,9 +65,9 @@ namespace TalsaVo.Src.AccessFile
             {
                 string line = lines[i];
 
-                // A 1 or 0 element value becomes a boolean. Lines containing Delay keep a literal
-                // 0, so a zero delay still parses as a number.
-                if(line.Contains(">1<")) { line = line.Replace(">1<", ">true<"); }
+                // A 1 or 0 element value becomes a boolean. Lines containing Delay keep their
+                // number.
+                if(line.Contains(">1<") && !line.Contains("Delay")) { line = line.Replace(">1<", ">true<"); }
                 if (line.Contains(">0<") && !line.Contains("Delay")) { line = line.Replace(">0<", ">false<"); }
                 if (line.Contains("<Args>")) { line = line.Replace("<Args>", "<Value>"); }
                 if (line.Contains("</Args>")) { line = line.Replace("</Args>", "</Value>"); }

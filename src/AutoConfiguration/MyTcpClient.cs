@@ -35,11 +35,11 @@ namespace TalsaVo.Src.AutoConfiguration
         */
         public bool connect()
         {
-            conn.BeginConnect(ip, port, ConnectedCallback, conn);
             timer = new System.Timers.Timer();
             timer.Interval = 3000;
             timer.Elapsed += timer_Elapsed;
             timer.Start();
+            conn.BeginConnect(ip, port, ConnectedCallback, conn);
 
             connectDone.WaitOne();
             return conn.Connected;

@@ -25,6 +25,8 @@ namespace TalsaVo.Src.Forms
 		{
 			msg = messageToShow;
 			this.InitializeComponent();
+			// The handle is made on the UI thread: the animation, run from a worker, reaches the form by Invoke.
+			this.CreateHandle();
 		}
 
 		public bool Stop
@@ -47,9 +49,13 @@ namespace TalsaVo.Src.Forms
 
 		public void startAnimation()
 		{
-			base.Show();
-			this.progressBarLbl.Text = msg;
-			base.Refresh();
+			this.Invoke(new MethodInvoker(delegate
+			{
+				if (mustStop) { return; }
+				base.Show();
+				this.progressBarLbl.Text = msg;
+				base.Refresh();
+			}));
 			var progressCpt = 0;
 			var upgradeProgressBar = true;
 
@@ -75,12 +81,15 @@ namespace TalsaVo.Src.Forms
 				{
 					progressCpt = progressCpt - 1;
 				}
-				this.progressBar1.Value = progressCpt;
+				this.Invoke(new MethodInvoker(delegate { this.progressBar1.Value = progressCpt; }));
 				Thread.Sleep(5);
 			}
-			this.progressBar1.Value = this.progressBar1.Maximum;
 			// The form disposes itself once stopped, so a WaitDsg instance cannot be shown twice.
-			base.Dispose();
+			this.Invoke(new MethodInvoker(delegate
+			{
+				this.progressBar1.Value = this.progressBar1.Maximum;
+				base.Dispose();
+			}));
 		}
 
 		protected override void Dispose(bool disposing)

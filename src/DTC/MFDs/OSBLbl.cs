@@ -11,8 +11,8 @@ namespace TalsaVo.Src.DTC.MFDs
         bool m_isSelected = false;
 
         /// <summary>
-        /// Taille fixe : le chargement en tâche de fond change le texte, et un redimensionnement
-        /// hors du thread de l'interface n'atteint pas la fenêtre (le texte n'est plus dessiné).
+        /// Taille fixe : sous Mono, le texte posé au chargement redimensionne le libellé mais sa
+        /// fenêtre garde l'ancienne taille (le texte n'est plus dessiné).
         /// </summary>
         public override bool AutoSize
         {

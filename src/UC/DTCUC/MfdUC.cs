@@ -299,12 +299,6 @@ namespace TalsaVo.Src.UC.DTCUC
                     // NameOnLoad records what the file holds, so saveData writes only the slots
                     // the pilot has since changed.
                     page.NameOnLoad = newInfo.Name;
-
-                    // S'il appartient au mfd actuel on affiche les infos
-                    if (i == (int)m_currentMode)
-                    {
-                        m_labels[2 - j].Text = page.Text;
-                    }
                 }
 
                 // On r√©cup√®re l'osb en cours d'utilisation
@@ -325,17 +319,10 @@ namespace TalsaVo.Src.UC.DTCUC
                 // until the selection changes.
                 m_mfdsMode[i].SelectedOSB = 2 - currentOSB;
                 m_mfdsMode[i].Pages[2 - currentOSB].isSelected = true;
-
-                if (i == (int)m_currentMode)
-                {
-                    m_labels[2 - currentOSB].isSelected = true;
-                    m_btns[2 - currentOSB].isSelected = true;
-                }
-
             }
 
-            // On affiche la config
-            displayConfig();
+            // On affiche la config (sur le thread de l'interface)
+            Invoke(new MethodInvoker(displayConfig));
         }
 
         /// <summary>
