@@ -63,7 +63,7 @@ namespace TalsaVo.Tests
                 Ui.call(Ui.field<PictureBox>(dsg, "explorerPicture"), "OnClick", System.EventArgs.Empty);
                 Ui.waitFor(() => File.Exists(log) && File.ReadAllText(log) == "explorer.exe " + Sandbox.Install + "\n");
             }
-            Environnement.closeWindow("explorer.exe", true);
+            Ui.waitFor(() => Environnement.closeWindow("explorer.exe", true));
         }
 
         [Fact]
