@@ -103,7 +103,7 @@ namespace TalsaVo.Tests
                 Ui.waitFor(() => LauncherAreaTests.standinLog("Thrustmaster").Contains("novoice"));
                 Assert.EndsWith("HOTASCompiler.exe /LOADER /CE /profiles/novoice.tmj\n", LauncherAreaTests.standinLog("Thrustmaster"));
             }
-            foreach (string title in new[] { "TrackIR", "F4-BMS.exe", "F4-BMS.exe", "voicesetup.exe", "voicesetup.exe" }) { Environnement.closeWindow(title, true); }
+            foreach (string title in new[] { "TrackIR", "F4-BMS.exe", "F4-BMS.exe", "voicesetup.exe", "voicesetup.exe" }) { Ui.waitFor(() => Environnement.closeWindow(title, true)); }
             Sandbox.resetSettings();
         }
 
@@ -124,7 +124,7 @@ namespace TalsaVo.Tests
                 Ui.waitFor(() => dsg.IsDisposed, 3000);
                 Ui.waitFor(() => WinAPI.FindWindow(null, "TeamSpeak 2") == System.IntPtr.Zero, 3000);
             }
-            Environnement.closeWindow("F4-BMS.exe", true);
+            Ui.waitFor(() => Environnement.closeWindow("F4-BMS.exe", true));
             Sandbox.resetSettings();
         }
 

@@ -132,8 +132,8 @@ namespace TalsaVo.Tests
                 Assert.False(dsg.IsDisposed);
                 dsg.Dispose();
             }
-            Environnement.closeWindow("F4-BMS.exe", true);
-            Environnement.closeWindow("F4-BMS.exe", true);
+            Ui.waitFor(() => Environnement.closeWindow("F4-BMS.exe", true));
+            Ui.waitFor(() => Environnement.closeWindow("F4-BMS.exe", true));
         }
 
         [Fact]
