@@ -136,7 +136,6 @@ namespace TalsaVo.Src.FileTransfert
             DataGridViewRow dgvr = null;
 
             DateTime date1, date2;
-            string[] tabValues;
             string hour1 = "", hour2 = "";
 
             
@@ -148,17 +147,8 @@ namespace TalsaVo.Src.FileTransfert
                 // trie par ordre croissant ou décroissant!
                 for (int i = 0; i < nbRows - 1; i++)
                 {
-                    DataGridViewCell cell = grid.Rows[i].Cells["DateFile"];
-                    tabValues = ((DateTime)cell.Value).ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture).Split('/');
-                    tabValues[2] = tabValues[2].Split(' ')[0];
-
-                    date1 = new DateTime(Convert.ToInt32(tabValues[2]), Convert.ToInt16(tabValues[1]), Convert.ToInt16(tabValues[0]));
-
-                    cell = grid.Rows[i + 1].Cells["DateFile"];
-                    tabValues = ((DateTime)cell.Value).ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture).Split('/');
-                    tabValues[2] = tabValues[2].Split(' ')[0];
-
-                    date2 = new DateTime(Convert.ToInt32(tabValues[2]), Convert.ToInt16(tabValues[1]), Convert.ToInt16(tabValues[0]));
+                    date1 = ((DateTime)grid.Rows[i].Cells["DateFile"].Value).Date;
+                    date2 = ((DateTime)grid.Rows[i + 1].Cells["DateFile"].Value).Date;
 
                     hour1 = grid.Rows[i].Cells["HourFile"].Value.ToString();
                     hour2 = grid.Rows[i + 1].Cells["HourFile"].Value.ToString();
