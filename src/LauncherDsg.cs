@@ -123,8 +123,11 @@ namespace TalsaVo.Src
                 ucsActions.loadData(arrLaunchUCs, arrFileTransfUCs, arrDtcUCs);
                 displayArgs();
                 // Programs listed to start with the launcher are run off the UI thread, so slow
-                // starts do not freeze the form.
-                Environnement.runInThread(w3_LaunchProgs, null);
+                // starts do not freeze the form; the control that lists them is built here, on the UI thread.
+                //Launch download/upload programms
+                FavoriteProgsUC fProgUc = new FavoriteProgsUC();
+                fProgUc.Profiles = Settings_Launcher.Settings.Instance.ProgsAtStart;
+                Environnement.runInThread(delegate(object s, DoWorkEventArgs ev) { fProgUc.launchProgs(); }, null);
 
                 return true;
             }
@@ -846,14 +849,6 @@ namespace TalsaVo.Src
             AboutBox1 aboutBox1 = new AboutBox1();
             aboutBox1.ShowDialog();
             aboutBox1.Dispose();
-        }
-
-        private void w3_LaunchProgs(object sender, DoWorkEventArgs e)
-        {
-            //Launch download/upload programms
-            FavoriteProgsUC fProgUc = new FavoriteProgsUC();
-            fProgUc.Profiles = Settings_Launcher.Settings.Instance.ProgsAtStart;
-            fProgUc.launchProgs();
         }
 
         /// <summary>

@@ -147,7 +147,7 @@ namespace TalsaVo.Tests
                 Ui.waitFor(() => standinLog() != "");
                 Assert.Equal("voicesetup.exe -quiet\n", standinLog());
             }
-            Environnement.closeWindow("voicesetup.exe", true);
+            Ui.waitFor(() => Environnement.closeWindow("voicesetup.exe", true));
         }
 
         [Fact]
@@ -201,7 +201,7 @@ namespace TalsaVo.Tests
                 System.Array.Sort(started);
                 Assert.Equal("F4-BMS config editor.exe|voiceserverBMS2.2.exe|voicesetup.exe", string.Join("|", started));
             }
-            foreach (string title in new[] { "F4-BMS config editor.exe", "voicesetup.exe", "voiceserverBMS2.2.exe" }) { Environnement.closeWindow(title, true); }
+            foreach (string title in new[] { "F4-BMS config editor.exe", "voicesetup.exe", "voiceserverBMS2.2.exe" }) { Ui.waitFor(() => Environnement.closeWindow(title, true)); }
         }
 
         [Fact]

@@ -37,6 +37,8 @@ namespace TalsaVo.Tests
                 Thread.Sleep(1000);
                 Environment.SetEnvironmentVariable("DISPLAY", ":77");
             }
+            // A control reached from a thread other than its own throws, as on Windows under a debugger.
+            Control.CheckForIllegalCrossThreadCalls = true;
             if (Directory.Exists(Work)) { Directory.Delete(Work, true); }
             Directory.CreateDirectory(WebRoot);
             run("cp", "-r " + Path.Combine(Repo, "stubs/build/install") + " " + Install);

@@ -195,7 +195,15 @@ namespace TalsaVo.Src.ConnectionTest.Client
 			{
 				pictureIsGreen = false;
 				PictureBox image = (PictureBox)firePictureBoxs[port.ToString()];
-				image.Image = imageList.Images["red"];
+				// The test ends on a worker thread, so the change is marshalled like changeImage's.
+				if (image.InvokeRequired)
+				{
+					image.Invoke(new MethodInvoker(setRedFireIfNeeded));
+				}
+				else
+				{
+					image.Image = imageList.Images["red"];
+				}
 			}
 		}
 	}
