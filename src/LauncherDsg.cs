@@ -123,7 +123,8 @@ namespace TalsaVo.Src
                 ucsActions.loadData(arrLaunchUCs, arrFileTransfUCs, arrDtcUCs);
                 displayArgs();
                 // Programs listed to start with the launcher are run off the UI thread, so slow
-                // starts do not freeze the form; the control that lists them is built here, on the UI thread.
+                // starts do not freeze the form; the control that lists them is built here, on the
+                // UI thread.
                 //Launch download/upload programms
                 FavoriteProgsUC fProgUc = new FavoriteProgsUC();
                 fProgUc.Profiles = Settings_Launcher.Settings.Instance.ProgsAtStart;
