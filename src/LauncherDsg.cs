@@ -116,8 +116,6 @@ namespace TalsaVo.Src
                 phoneBknPath = Datas.Instance.PhoneBknPath;
                 falconBMSFilePath = Datas.Instance.FalconBMSFilePath;
                 versionLbl.Text = Environnement.getVersionInfo(Falcon.Instance.FalconDir + "/F4-BMS.exe");
-                // Throws when no FTP profile is selected. The catch then returns false, and the
-                // controls are not loaded.
                 Datas.Instance.FtpProfil = Settings_Launcher.Settings.Instance.getSelectedFTP().Name;
 
                 ucsActions.loadData(arrLaunchUCs, arrFileTransfUCs, arrDtcUCs);

@@ -4,6 +4,7 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using TalsaVo.Src;
+using TalsaVo.Src.AccessFile;
 using TalsaVo.Src.Extra;
 using TalsaVo.Src.Dsg;
 using TalsaVo.Src.Forms;
@@ -143,10 +144,36 @@ namespace TalsaVo.Tests
         }
 
         [Fact]
+        public void LauncherStartsAgainWithEveryFtpProfileDeleted()
+        {
+            LauncherAreaTests.resetInstall();
+            using (Dialogs dialogs = new Dialogs())
+            {
+                using (LauncherDsg dsg = LauncherAreaTests.open())
+                {
+                    editSettings(dsg, dialogs, "Ok", delegate(SettingsDsg s)
+                    {
+                        Ui.field<Button>(s, "ftpPanelBtn").PerformClick();
+                        Ui.field<Button>(Ui.field<FtpSettingsUC>(s, "ftpConfigUC"), "delBtn").PerformClick();
+                    });
+                }
+                // A new start reads settings.xml, then CfgFile's static fields refresh Datas.
+                XmlReaderWriter.Instance.readSettings();
+                Datas.Instance.refresh();
+                using (LauncherDsg dsg = LauncherAreaTests.open())
+                {
+                    Assert.True(dsg.loadData());
+                    Assert.Equal("", Datas.Instance.FtpProfil);
+                }
+            }
+            Sandbox.resetSettings();
+        }
+
+        [Fact]
         public void SettingsFindTheSelectedAndNamedFtpProfiles()
         {
             Settings settings = new Settings();
-            Assert.Null(settings.getSelectedFTP());
+            Assert.Equal("", settings.getSelectedFTP().Name);
             settings.saveFTP(new FavoriteFTP { Name = "B" });
             settings.saveFTP(new FavoriteFTP { Name = "A", Selected = true });
             FavoriteFTP replacing = new FavoriteFTP { Name = "B", Port = 2121 };
@@ -157,7 +184,7 @@ namespace TalsaVo.Tests
             Assert.Null(settings.getFTP("C"));
             Assert.Equal("A|B", string.Join("|", settings.SortedFtpNames));
             settings.removeFTP("A");
-            Assert.Null(settings.getSelectedFTP());
+            Assert.Equal("", settings.getSelectedFTP().Name);
         }
 
         [Fact]

@@ -92,11 +92,11 @@ namespace TalsaVo.Src.Settings_Launcher
         }
 
         /// <summary>
-        /// The profile marked Selected, or null when none is.
+        /// The profile marked Selected, or an empty one (Name "") when none is.
         /// </summary>
         public FavoriteFTP getSelectedFTP()
         {
-            return this.ftp.Find(delegate(FavoriteFTP fav) { return fav.Selected; });
+            return this.ftp.Find(delegate(FavoriteFTP fav) { return fav.Selected; }) ?? new FavoriteFTP();
         }
 
         /// <summary>
