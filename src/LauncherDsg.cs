@@ -471,6 +471,10 @@ namespace TalsaVo.Src
             {
                 dir = selectedFTP.TacMissionDir + Path.AltDirectorySeparatorChar + Theaters.Instance.CampaignDir;
             }
+            else if (this.fileTransfertUC.TypeFile == FileTransfertUC.FileType.DTC_FILE)
+            {
+                dir = selectedFTP.DtcFilesDir;
+            }
 
             fileTransfertUC.DirectoyFilesToUpload = dir;
 

@@ -95,7 +95,7 @@ class Handler(BaseHTTPRequestHandler):
         self.reply(404, b"not found\n", "text/plain")
 
     def mail(self, query):
-        # body is last and sent unencoded by the launcher, so it runs to the end of the query.
+        # body is last, so it runs to the end of the query.
         head, sep, body = query.partition("&body=")
         if not sep and query.startswith("body="):
             head, body = "", query[5:]

@@ -104,6 +104,16 @@ namespace TalsaVo.Tests
                 Assert.EndsWith("HOTASCompiler.exe /LOADER /CE /profiles/novoice.tmj\n", LauncherAreaTests.standinLog("Thrustmaster"));
             }
             foreach (string title in new[] { "TrackIR", "F4-BMS.exe", "F4-BMS.exe", "voicesetup.exe", "voicesetup.exe" }) { Ui.waitFor(() => Environnement.closeWindow(title, true)); }
+
+            // A compiler that ends without showing its window does not hold the launch.
+            string compiler = Path.Combine(Sandbox.Install, "Thrustmaster/HOTASCompiler.exe");
+            File.Delete(compiler);
+            Sandbox.run("ln", "-s /bin/true " + compiler);
+            System.Threading.Thread load = new System.Threading.Thread(() => new Cougar().loadProfile("/profiles/novoice.tmj", false)) { IsBackground = true };
+            load.Start();
+            Assert.True(load.Join(5000));
+            File.Delete(compiler);
+            File.Copy(Path.Combine(Sandbox.Install, "voicesetup.exe"), compiler);
             Sandbox.resetSettings();
         }
 

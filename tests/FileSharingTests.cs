@@ -97,6 +97,14 @@ namespace TalsaVo.Tests
             using (LauncherDsg dsg = LauncherAreaTests.open())
             {
                 FileTransfertUC files = tab(dsg, 2);
+                // Settings applied with this tab selected: DTC files are still sent to the DTC folder.
+                Ui.field<TabControl>(dsg, "launcherTabs").SelectedIndex = 0;
+                dsg.applyBtn.PerformClick();
+                Ui.field<TabControl>(dsg, "launcherTabs").SelectedIndex = 1;
+                files.filesToUploadTxtBox.Text = local("lead.ini", "[COMMS]\nComm1Freq1=251000\n");
+                files.uploadBtn.PerformClick();
+                Assert.True(File.Exists(Path.Combine(Sandbox.WebRoot, "dtc/lead.ini")));
+                File.Delete(Path.Combine(Sandbox.WebRoot, "dtc/lead.ini"));
                 Assert.Equal("wing.ini|", names(files));
                 dialogs.Handler = delegate(Form form)
                 {
@@ -161,6 +169,7 @@ namespace TalsaVo.Tests
         {
             Assert.Equal("My%20mission%231.ini", Util.encodeFileName("My mission#1.ini"));
             Assert.Equal("My mission#1.ini & co", Util.decodeFileName("My%20mission%231.ini%20&amp;%20co"));
+            Assert.Equal("100%41 sure.ini", Util.decodeFileName("100%2541%20sure.ini"));
             Func<string, string, bool> inside = (dir, path) => (bool)typeof(FileTransfertUC).GetMethod("isInsideDirectory", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).Invoke(null, new object[] { dir, path });
             Assert.True(inside("/tmp/game", "/tmp/game/a.ini"));
             Assert.False(inside("/tmp/game", "/tmp/game/../a.ini"));

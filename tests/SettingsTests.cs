@@ -88,6 +88,13 @@ namespace TalsaVo.Tests
                     add(gameHosts, "", "127.0.0.4");
                     add(gameHosts, "Wing", "127.0.0.4");
                     add(Ui.field<FavoriteIPsUC>(s, "favoriteIPsUC2"), "Voice", "127.0.0.5");
+                    // settings.xml held by another program: Ok tells so and leaves the dialog open.
+                    using (new FileStream(Path.Combine(Application.StartupPath, "settings.xml"), FileMode.Open, FileAccess.Read, FileShare.None))
+                    {
+                        Dialogs.findButton(s, "Ok").PerformClick();
+                    }
+                    Assert.Equal(DialogResult.None, s.DialogResult);
+                    Assert.Contains("settings.xml", dialogs.All);
                 });
                 Assert.Contains("You must fill a path for the program.", dialogs.All);
                 Assert.Contains("You must fill a description for the profil.", dialogs.All);

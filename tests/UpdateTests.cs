@@ -1,8 +1,11 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Security.Cryptography;
 using System.Windows.Forms;
 using ICSharpCode.SharpZipLib.Zip;
 using TalsaVo.Src;
+using TalsaVo.Src.Forms;
 using TalsaVo.Src.Settings_Launcher;
 using TalsaVo.Src.Updater;
 using Xunit;
@@ -66,6 +69,18 @@ namespace TalsaVo.Tests
             LauncherUpdater updater = new LauncherUpdater();
             Assert.Equal(UpdateManager.NEW_VERSION, updater.checkForUpdate());
             Assert.Equal("9.9.9.9", updater.AvailableVersion);
+
+            // Neither file is on the site: the update stops at the first one and says why.
+            string current = Directory.GetCurrentDirectory();
+            Directory.SetCurrentDirectory(Sandbox.Work);
+            using (Dialogs dialogs = new Dialogs { Handler = form => form is ProgressDsg })
+            using (Timer watchdog = new Timer { Interval = 15000, Enabled = true })
+            {
+                watchdog.Tick += delegate { foreach (Form form in Application.OpenForms) { if (form is ProgressDsg) { form.BeginInvoke(new MethodInvoker(form.Dispose)); } } };
+                updater.update();
+                Directory.SetCurrentDirectory(current);
+                Assert.Contains("404", dialogs.All);
+            }
             versionFile("2.6.0.0");
             Assert.Equal(UpdateManager.SAME_VERSION, new LauncherUpdater().checkForUpdate());
             File.Delete(Path.Combine(SOFT, "Version_Launcher.xml"));
@@ -73,31 +88,38 @@ namespace TalsaVo.Tests
         }
 
         [Fact]
-        public void UnzipSkipsEntriesReachingOutsideTheFolder()
+        public void UnzipKeepsToTheFolderAndReportsABrokenArchive()
         {
             string folder = Path.Combine(Sandbox.Work, "unzip/app");
             Directory.CreateDirectory(folder);
             string archive = Path.Combine(folder, "update.zip");
-            using (ZipOutputStream zip = new ZipOutputStream(File.Create(archive)))
+            // Written as a stream, as a server may: entry sizes are unknown until read.
+            using (ZipOutputStream zip = new ZipOutputStream(new CryptoStream(File.Create(archive), SHA1.Create(), CryptoStreamMode.Write)))
             {
-                foreach (string name in new[] { "TalsaVo.exe", "../outside.txt", "images/" })
+                foreach (string name in new[] { "TalsaVo.exe", "../outside.txt", "images/", "images/dtc/NAV/HSD_NAV.jpg" })
                 {
                     zip.PutNextEntry(new ZipEntry(name));
                     if (!name.EndsWith("/")) { byte[] content = System.Text.Encoding.ASCII.GetBytes("new " + name); zip.Write(content, 0, content.Length); }
                 }
             }
+            File.WriteAllBytes(Path.Combine(folder, "broken.zip"), File.ReadAllBytes(archive).Take(60).ToArray());
             string current = Directory.GetCurrentDirectory();
             Directory.SetCurrentDirectory(folder);
-            try
+            using (Dialogs dialogs = new Dialogs())
             {
-                new Zip { ProgressBar = new ProgressBar(), ProgressLabel = new Label(), SizeLabel = new Label() }.unZip("update.zip");
-            }
-            finally
-            {
-                Directory.SetCurrentDirectory(current);
+                try
+                {
+                    Assert.True(new Zip { ProgressBar = new ProgressBar(), ProgressLabel = new Label(), SizeLabel = new Label() }.unZip("update.zip"));
+                    Assert.False(new Zip { ProgressBar = new ProgressBar(), ProgressLabel = new Label(), SizeLabel = new Label() }.unZip("broken.zip"));
+                }
+                finally
+                {
+                    Directory.SetCurrentDirectory(current);
+                }
+                Assert.Single(dialogs.Seen);
             }
             Assert.Equal("new TalsaVo.exe", File.ReadAllText(Path.Combine(folder, "TalsaVo.exe")));
-            Assert.True(Directory.Exists(Path.Combine(folder, "images")));
+            Assert.Equal("new images/dtc/NAV/HSD_NAV.jpg", File.ReadAllText(Path.Combine(folder, "images/dtc/NAV/HSD_NAV.jpg")));
             Assert.False(File.Exists(Path.Combine(folder, "../outside.txt")));
         }
 

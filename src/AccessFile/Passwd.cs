@@ -57,9 +57,9 @@ namespace TalsaVo.Src.AccessFile
 					for (int i = 0; i < lines.Length; i++)
 					{
 						lines[i] = lines[i].Trim();
-						// Any line holding "current" matches, including a profile name that
-						// contains it.
-						if (lines[i].Contains("current"))
+						// Only the line whose name is "current" matches, not a profile whose
+						// name contains the word.
+						if (lines[i].Split('=')[0].Trim() == "current")
 						{
 							string[] texte = lines[i].Split('=');
 							if (texte != null && texte.Length > 0)
@@ -88,7 +88,7 @@ namespace TalsaVo.Src.AccessFile
 					bool found = false;
 					for (int i = 0; !found && i < lines.Length; i++)
 					{
-						if (lines[i].Contains("current"))
+						if (lines[i].Split('=')[0].Trim() == "current")
 						{
 							found = true;
 							// Only the first matching line is rewritten; later ones stay as they

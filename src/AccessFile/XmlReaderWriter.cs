@@ -145,13 +145,15 @@ namespace TalsaVo.Src.AccessFile
 
             // FileMode.Open throws if settings.xml is missing. Deserializing replaces the whole
             // Settings singleton.
-            FileStream Stream = new FileStream(Application.StartupPath + Path.DirectorySeparatorChar + "settings.xml", FileMode.Open);
-            XmlSerializer Out = new XmlSerializer(typeof(Settings));
-            Settings.Instance = (Settings)Out.Deserialize(Stream);
-            Stream.Close();
+            using (FileStream Stream = new FileStream(Application.StartupPath + Path.DirectorySeparatorChar + "settings.xml", FileMode.Open))
+            {
+                XmlSerializer Out = new XmlSerializer(typeof(Settings));
+                Settings.Instance = (Settings)Out.Deserialize(Stream);
+            }
 
-            // *** Migration du fichier ftppasswd vers settings.xml
-            if (File.Exists("ftppasswd")) { readAllFtpPasswdFile(); File.Delete("ftppasswd"); writeSettings(); save_ancient_settings = false; }
+            // *** Migration du fichier ftppasswd (à côté de l'exe, où Passwd le lit) vers settings.xml
+            string ftppasswd = Path.Combine(Application.StartupPath, "ftppasswd");
+            if (File.Exists(ftppasswd)) { readAllFtpPasswdFile(); File.Delete(ftppasswd); writeSettings(); save_ancient_settings = false; }
 
             // The legacy password migration above already saves and clears this flag, so the file
             // is written only once.

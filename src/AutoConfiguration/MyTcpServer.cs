@@ -55,14 +55,30 @@ namespace TalsaVo.Src.AutoConfiguration
             // listener from being used.
             if (!this.stopped)
             {
-                TcpClient client = listener.EndAcceptTcpClient(ar);
+                TcpClient client;
+                try
+                {
+                    client = listener.EndAcceptTcpClient(ar);
+                }
+                catch (Exception)
+                {
+                    // Accept of a listener stopped and started again since: the new start has
+                    // queued its own.
+                    return;
+                }
                 // The next accept is queued before this client is served, so other clients can
                 // connect meanwhile.
                 this.server.BeginAcceptTcpClient(new AsyncCallback(DoAcceptTcpClientCallback), this.server);
 
-                this.sendData(client);
-
-                client.Close();
+                try
+                {
+                    this.sendData(client);
+                }
+                catch (Exception) { } // The client left before the data was written.
+                finally
+                {
+                    client.Close();
+                }
             }
         }
        #region sendData
@@ -74,8 +90,8 @@ namespace TalsaVo.Src.AutoConfiguration
            {
                stream.Write(toSend, 0, toSend.Length);
            }
-           // Closes with no linger time, after which the caller closes the client.
-           stream.Close(0);
+           // The caller then closes the client.
+           stream.Close();
        }
        #endregion
     }

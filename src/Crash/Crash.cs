@@ -1,4 +1,6 @@
 using System;
+using System.Collections;
+using System.Linq;
 using System.Text;
 using System.IO;
 using System.Windows.Forms;
@@ -73,7 +75,7 @@ namespace TalsaVo.Src.Crash
                 eMessage = new StringBuilder();
                 eMessage.Append("Data:")
                     .Append(lineBreak)
-                    .Append(ex.Data)
+                    .Append(string.Join(lineBreak, ex.Data.Cast<DictionaryEntry>().Select(d => d.Key + " = " + d.Value)))
                     .Append(lineBreak);
                 eMessageForMail.Append(eMessage);
                 errWrite.WriteLine(eMessage.ToString());
@@ -117,9 +119,9 @@ namespace TalsaVo.Src.Crash
                     string body = eMessageForMail.ToString();
 
                     // The report travels as query-string parameters to mail.php under the update
-                    // URL. Any failure while sending is ignored, so reporting one crash does not
-                    // raise another.
-                    Util.getPageContent(Settings.Instance.UrlUpdate + "/mail.php?from=" + from + "&to=" + to + "&subject=" + subject + "&body=" + body);
+                    // URL, encoded. Any failure while sending is ignored, so reporting one crash does
+                    // not raise another.
+                    Util.getPageContent(Settings.Instance.UrlUpdate + "/mail.php?from=" + from + "&to=" + to + "&subject=" + Uri.EscapeDataString(subject) + "&body=" + Uri.EscapeDataString(body));
                 }
                 catch (Exception) { }
             }

@@ -37,20 +37,26 @@ namespace TalsaVo.Src.Devices
                     try
                     {
                         IntPtr hwnd = IntPtr.Zero;
+                        Stopwatch watch = Stopwatch.StartNew();
                         do
                         {
-                            // This polls with no delay or limit until a window with exactly this
-                            // title appears.
+                            // This polls every 100 ms for a window with exactly this title, until
+                            // the compiler exits or 10 seconds have passed.
                             hwnd = WinAPI.FindWindow(null, "HOTAS Cougar Compiler, version 3.00.1");
-                        } while (hwnd == IntPtr.Zero);
+                        } while (hwnd == IntPtr.Zero && !compilerProcess.WaitForExit(100) && watch.ElapsedMilliseconds < 10000);
 
-                        WinAPI.CloseWindow(hwnd);
-                        compilerProcess.CloseMainWindow();
+                        // Nothing to close when the compiler ended without showing its window.
+                        if (hwnd != IntPtr.Zero)
+                        {
+                            WinAPI.CloseWindow(hwnd);
+                            compilerProcess.CloseMainWindow();
+                        }
                     }
                     catch (Exception ex)
                     {
                         Display.erreur(ex);
                     }
+                    compilerProcess.Dispose();
                 }
             }
         }
@@ -71,9 +77,11 @@ namespace TalsaVo.Src.Devices
 			{
 				try
 				{
-					RegistryKey rk = Registry.LocalMachine.OpenSubKey("SOFTWARE\\Thrustmaster\\HOTAS Cougar");
-					// Any failure, such as a missing key, yields an empty directory.
-					return rk.GetValue("Directory").ToString();
+					using (RegistryKey rk = Registry.LocalMachine.OpenSubKey("SOFTWARE\\Thrustmaster\\HOTAS Cougar"))
+					{
+						// Any failure, such as a missing key, yields an empty directory.
+						return rk.GetValue("Directory").ToString();
+					}
 				}
 				catch(Exception)
 				{

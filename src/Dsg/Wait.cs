@@ -54,12 +54,15 @@ namespace TalsaVo.Src.Dsg
 
         private void worker_DoWork(object sender, System.EventArgs e)
         {
+            // Le dialogue de ce démarrage : un arrêt puis un redémarrage pendant l'attente en
+            // créent un autre.
+            WaitDsg myDsg = dsg;
             if (!startNow)
             {
                 Thread.Sleep(1000);
             }
-            if (!dsg.Stop) {
-                dsg.startAnimation();
+            if (!myDsg.Stop) {
+                myDsg.startAnimation();
             }
         }
 

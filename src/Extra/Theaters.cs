@@ -34,7 +34,7 @@ namespace TalsaVo.Src.Extra
             m_softwareRegKey = "SOFTWARE";
             // The Wow6432Node path is used only when OpenSubKey throws. A key that is merely
             // absent returns null and leaves the plain path in place.
-            try { Microsoft.Win32.Registry.LocalMachine.OpenSubKey(m_softwareRegKey + "\\Microprose\\Falcon\\4.0"); }
+            try { Microsoft.Win32.Registry.LocalMachine.OpenSubKey(m_softwareRegKey + "\\Microprose\\Falcon\\4.0")?.Close(); }
             catch (Exception) { m_softwareRegKey = "SOFTWARE\\Wow6432Node"; }
             refresh();
         }
@@ -135,7 +135,7 @@ namespace TalsaVo.Src.Extra
 
         /// <summary>
         /// Returns the full path of every entry in theater.lst. The result is null if the file
-        /// lists no entries.
+        /// lists no entries, which gives no theaters.
         /// </summary>
         private string[] getTheatersPath()
         {
@@ -167,7 +167,7 @@ namespace TalsaVo.Src.Extra
         {
             string[] theaters = this.getTheatersPath();
             Hashtable lTheaters = new Hashtable();
-            for (int i = 0; i < theaters.Length; i++)
+            for (int i = 0; theaters != null && i < theaters.Length; i++)
             {
                 if (File.Exists(theaters[i]))
                 {

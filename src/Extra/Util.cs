@@ -92,17 +92,18 @@ namespace TalsaVo.Src.Extra
 		}
 
 		/// <summary>
-		/// Each pass replaces every copy of the same "%xx" pair, so the loop ends once no '%' is
-		/// left; a '%' followed by fewer than two characters throws.
+		/// Each "%xx" pair is replaced from left to right, and the search goes on after the
+		/// character it gives, so a "%25" gives a '%' that is not decoded again; a '%' followed
+		/// by fewer than two characters throws.
 		/// </summary>
 		public static string decodeFileName(string name)
 		{
-			for (int index = name.IndexOf('%'); index != -1; index = name.IndexOf('%'))
+			for (int index = name.IndexOf('%'); index != -1; index = name.IndexOf('%', index + 1))
 			{
 				string toChange = name.Substring(index + 1, 2);
 				// Example: "%41" gives HexToDec("41") = 65, which becomes 'A'.
 				string newchar = Convert.ToChar(HexToDec(toChange)).ToString();
-				name = name.Replace('%' + toChange, newchar);
+				name = name.Remove(index, 3).Insert(index, newchar);
 			}
 			if (name.Contains("&amp;"))
 			{

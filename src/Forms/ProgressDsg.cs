@@ -1,4 +1,5 @@
 using TalsaVo.Src.Updater;
+using TalsaVo.Src.Extra;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -44,7 +45,7 @@ namespace TalsaVo.Src.Forms
             wc.DownloadFileCompleted += wc_DownloadFileCompleted;
             wc.DownloadProgressChanged += delegate(object sender, DownloadProgressChangedEventArgs e)
             {
-                if (mustStop) { wc.Dispose(); }
+                if (mustStop) { wc.CancelAsync(); return; }
 
                 progressBar1.Value = e.ProgressPercentage;
                 this.sizeLbl.Text = Convert.ToString(e.BytesReceived / 1024) + " Ko / " +
@@ -62,8 +63,16 @@ namespace TalsaVo.Src.Forms
         }
         protected void wc_DownloadFileCompleted(object sender, AsyncCompletedEventArgs e)
         {
+            ((WebClient)sender).Dispose();
             if (!mustStop)
             {
+                // A file that could not be downloaded ends the update.
+                if (e.Error != null)
+                {
+                    Display.erreur(e.Error.Message);
+                    stopUpdate();
+                    return;
+                }
                 progressBar1.Value = 0;
                 nbDownloaded++;
                 if (nbDownloaded != filesToDownload.Count)
@@ -83,7 +92,13 @@ namespace TalsaVo.Src.Forms
             unZip.ProgressBar = progressBar1;
             unZip.ProgressLabel = progressBarLbl;
             unZip.SizeLabel = sizeLbl;
-            unZip.unZip(Path.GetFileName(filesToDownload[1]));
+            if (!unZip.unZip(Path.GetFileName(filesToDownload[1])))
+            {
+                // The old version takes its place back.
+                File.Delete(Path.GetFileName(Application.ExecutablePath));
+                stopUpdate();
+                return;
+            }
 
             Application.Restart();
         }
@@ -91,9 +106,9 @@ namespace TalsaVo.Src.Forms
         private void stopUpdate()
         {
             mustStop = true;
-            if (File.Exists("TalsaVo_OLD"))
+            if (File.Exists("TalsaVo_OLD.exe"))
             {
-                File.Move("TalsaVo_OLD", Path.GetFileName(Application.ExecutablePath));
+                File.Move("TalsaVo_OLD.exe", Path.GetFileName(Application.ExecutablePath));
             }
             this.Dispose();
         }

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using TalsaVo.Src.Settings_Launcher;
 using TalsaVo.Src.UC.ConfigUC;
 using TalsaVo.Src.AccessFile;
+using TalsaVo.Src.Extra;
 
 
 namespace TalsaVo.Src.Forms
@@ -163,7 +164,8 @@ namespace TalsaVo.Src.Forms
         /// </summary>
         private void okBtn_Click(object sender, EventArgs e)
         {
-            this.saveData();
+            // The dialog stays open when the settings could not be saved.
+            if (!this.saveData()) { return; }
             this.connectionTestUC.closeAllConnections();
             this.DialogResult = DialogResult.OK;
         }
@@ -215,8 +217,8 @@ namespace TalsaVo.Src.Forms
         }
 
         /// <summary>
-        /// Called by both Ok and Apply; any exception is swallowed and reported only as false, and
-        /// Ok still closes the dialog with OK whatever is returned.
+        /// Called by both Ok and Apply; any exception is shown to the user and reported as false,
+        /// and Ok then leaves the dialog open.
         /// </summary>
         public bool saveData()
         {
@@ -247,8 +249,9 @@ namespace TalsaVo.Src.Forms
                 this.connectionTestUC.updateHostsGameBox();
                 return true;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Display.erreur(ex.Message);
                 return false;
             }
         }

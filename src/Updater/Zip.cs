@@ -4,6 +4,7 @@ using TalsaVo.Src.Handlers;
 using ICSharpCode.SharpZipLib.Zip;
 using System.IO;
 using TalsaVo.Src.Crash;
+using TalsaVo.Src.Extra;
 using System.Drawing;
 
 namespace TalsaVo.Src.Updater
@@ -45,14 +46,17 @@ namespace TalsaVo.Src.Updater
         /// Deflate Archive in current program directory
         /// </summary>
         /// <param name="archivePath">Path to Archive</param>
-        public void unZip(string archivePath)
+        /// <returns>false when the extraction failed, after showing why</returns>
+        public bool unZip(string archivePath)
         {
+            ZipInputStream stream = null;
+            FileStream fw = null;
             try
             {
                 // The maximum is the sum of uncompressed entry sizes; the cast to int overflows
                 // for archives over 2 GB.
                 this.progressBar.Maximum = (int)this.getSizeFilesFromArchive(archivePath);
-                ZipInputStream stream = new ZipInputStream(File.OpenRead(archivePath));
+                stream = new ZipInputStream(File.OpenRead(archivePath));
                 byte[] buffer = new byte[1024];
                 ZipEntry theEntry = null;
                 string baseDir = Path.GetFullPath(Directory.GetCurrentDirectory());
@@ -74,9 +78,10 @@ namespace TalsaVo.Src.Updater
 
                     if (theEntry.IsFile)
                     {
-                        // Existing files are overwritten; the parent directory must already exist
-                        // or the catch below stops the whole extraction.
-                        FileStream fw = new FileStream(filename, FileMode.Create);
+                        // Existing files are overwritten; a missing parent directory is created,
+                        // since an archive need not hold its folders as entries.
+                        Directory.CreateDirectory(Path.GetDirectoryName(filename));
+                        fw = new FileStream(filename, FileMode.Create);
                         int size = 0;
                         while ((size = stream.Read(buffer, 0, buffer.Length)) > 0)
                         {
@@ -92,11 +97,18 @@ namespace TalsaVo.Src.Updater
                     }
                 }
                 stream.Close();
+                return true;
             }
             catch (Exception ex)
             {
-                // Any failure ends the extraction part-way through, with only a console message.
-                Console.WriteLine(ex.ToString());
+                // Any failure ends the extraction part-way through; the caller keeps the old version.
+                Display.erreur(ex);
+                return false;
+            }
+            finally
+            {
+                if (fw != null) { fw.Close(); }
+                if (stream != null) { stream.Close(); }
             }
         }
 
@@ -115,7 +127,9 @@ namespace TalsaVo.Src.Updater
             {
                 if (theEntry.IsFile)
                 {
-                    // Entries with an unknown size report -1, which lowers the total.
+                    // Entries with an unknown size report -1 until they are read through, which
+                    // closing the entry does.
+                    if (theEntry.Size < 0) { stream.CloseEntry(); }
                     size += theEntry.Size;
                 }
             }

@@ -518,8 +518,8 @@ namespace TalsaVo.Src.UC.FileTransfertUC
 						{
 							Display.erreur("The file \"" + remoteFileName + "\" is not a correct ini File.");
 							Wait.Instance.stopAnimation();
-							// The temp file is left in place when the ini check fails because this
-							// return skips the delete below.
+							// This return skips the delete below, so the temp file goes here.
+							File.Delete(tempFilePath);
 							return;
 						}
 					}
@@ -553,7 +553,7 @@ namespace TalsaVo.Src.UC.FileTransfertUC
 							{
 								File.Copy(tempFilePath, finalDestPath, true);
 							}
-							catch (Exception) { }
+							catch (Exception ex) { Display.erreur(ex.Message); File.Delete(tempFilePath); return; }
 							// Data sheets are opened in the companion tool instead of reporting a
 							// success message.
 							if (fileType == FileType.DTS_FILE)
@@ -645,7 +645,7 @@ namespace TalsaVo.Src.UC.FileTransfertUC
 			{
 				foreach (LineStruct line in modifiedLines)
 				{
-					String[] tabdata = line.Text.Split('=');
+					String[] tabdata = line.Text.Split(new char[] { '=' }, 2);
 					IniFile.setValue(line.Section.SectionName, tabdata[0].Trim(), tabdata[1].Trim(), this.localFilePath);
 					written++;
 				}

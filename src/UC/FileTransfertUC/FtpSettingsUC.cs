@@ -549,7 +549,7 @@ namespace TalsaVo.Src.UC.FileTransfertUC
                 saveProfil(dsg.ProfileName);
                 updateCBox();
             }
-            dsg.Close();
+            dsg.Dispose();
         }
     }
 }

@@ -168,8 +168,8 @@ namespace TalsaVo.Src.UC.LauncherUC
                     if (client.connect())
                     {
                         string datasForAutoConf;
-                        datasForAutoConf = client.getDatas();
-                        client.close();
+                        try { datasForAutoConf = client.getDatas(); }
+                        finally { client.close(); }
                         dsg.DatasForAutoConf = datasForAutoConf;
                     }
                 }
@@ -227,12 +227,13 @@ namespace TalsaVo.Src.UC.LauncherUC
                 #region Setting INI
                 // Le BandWidth
                 string pattern = @"^[0-9][0-9]*$";
-                // An invalid bandwidth is reported but does not make the method return false; the
-                // other values are still saved.
+                // An invalid bandwidth is reported and makes the method return false; the other
+                // values are still saved.
                 if (this.bwChkBox.Checked && !Regex.IsMatch(this.bwTxtBox.Text, pattern))
                 {
                     Display.erreur("BandWidth must be a positive integer");
                     this.bwTxtBox.Focus();
+                    checkOK = false;
                 }
                 else
                 {
