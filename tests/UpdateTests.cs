@@ -77,8 +77,14 @@ namespace TalsaVo.Tests
             using (Timer watchdog = new Timer { Interval = 15000, Enabled = true })
             {
                 watchdog.Tick += delegate { foreach (Form form in Application.OpenForms) { if (form is ProgressDsg) { form.BeginInvoke(new MethodInvoker(form.Dispose)); } } };
-                updater.update();
-                Directory.SetCurrentDirectory(current);
+                try
+                {
+                    updater.update();
+                }
+                finally
+                {
+                    Directory.SetCurrentDirectory(current);
+                }
                 Assert.Contains("404", dialogs.All);
             }
             versionFile("2.6.0.0");
@@ -119,6 +125,7 @@ namespace TalsaVo.Tests
                 Assert.Single(dialogs.Seen);
             }
             Assert.Equal("new TalsaVo.exe", File.ReadAllText(Path.Combine(folder, "TalsaVo.exe")));
+            Assert.True(Directory.Exists(Path.Combine(folder, "images")));
             Assert.Equal("new images/dtc/NAV/HSD_NAV.jpg", File.ReadAllText(Path.Combine(folder, "images/dtc/NAV/HSD_NAV.jpg")));
             Assert.False(File.Exists(Path.Combine(folder, "../outside.txt")));
         }
