@@ -12,7 +12,7 @@ namespace TalsaVo.Src.UC.DTCUC
     {
 
         /*
-         * Classe utilis√©e pour g√©rer les MFD
+         * Classe utilisée pour gérer les MFD
          */
 
         // Information
@@ -54,7 +54,7 @@ namespace TalsaVo.Src.UC.DTCUC
             for (int i = 0; i < 3; i++)
                 m_btns[i].Menu.ItemClicked += new ToolStripItemClickedEventHandler(Menu_ItemClicked);
 
-            // Cr√©ation des diff√©rents modes
+            // Création des différents modes
             for (int i = 0; i < 5; i++)
                 m_mfdsMode[i] = new MFDMode();
         }
@@ -77,7 +77,7 @@ namespace TalsaVo.Src.UC.DTCUC
             set { m_currentMode = value; }
         }
 
-        // Permet de d√©finir quelle mfd est li√©e avec celle-ci (Connexion circulaire)
+        // Permet de définir quelle mfd est liée avec celle-ci (Connexion circulaire)
         public void linkWithOtherMFD(MfdUC otherMFD)
         {
             m_linkedMFD = otherMFD;
@@ -87,7 +87,7 @@ namespace TalsaVo.Src.UC.DTCUC
 
 
         /// <summary>
-        /// Permet de g√©rer les conflits pouvant appara√Ætre lors de l'utilisation 
+        /// Permet de gérer les conflits pouvant apparaître lors de l'utilisation 
         /// des menus des autres OSB (Par exemple s'il y a un radar DGFT uniquement)
         /// </summary>
         /// <param name="newPageName"></param>
@@ -107,7 +107,7 @@ namespace TalsaVo.Src.UC.DTCUC
                     page.setNewPageInfo(PagesInfoManager.BlankPage);
                     m_labels[i].Text = page.Text;
 
-                    // S'il est celui actuellement utilis√©
+                    // S'il est celui actuellement utilisé
                     if (m_labels[i].isSelected)
                         loadImage(m_currentMode, page.Name);
                 }
@@ -116,13 +116,13 @@ namespace TalsaVo.Src.UC.DTCUC
 
         #region Event
         /// <summary>
-        /// Permet de g√©rer les clicks sur un item du menu d'un OSB
+        /// Permet de gérer les clicks sur un item du menu d'un OSB
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
         void Menu_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
-            // MenuParent r√©cup√©rer l'OSBBtn parent pour avoir son ID
+            // MenuParent récupérer l'OSBBtn parent pour avoir son ID
             MFDMode mode = m_mfdsMode[(int)m_currentMode];
             string menuLabel = e.ClickedItem.Text;
             // The OSB that owns the menu is found through its ID, set in the constructor to its
@@ -145,21 +145,21 @@ namespace TalsaVo.Src.UC.DTCUC
                         page.setNewPageInfo(PagesInfoManager.BlankPage);
                         m_labels[i].Text = page.Text;
 
-                        // S'il est celui actuellement utilis√©
+                        // S'il est celui actuellement utilisé
                         if (m_labels[i].isSelected)
                             loadImage(m_currentMode, page.Name);
                     }
                 }
             }
 
-            // On change les infos de la page s√©lectionn√©e
+            // On change les infos de la page sélectionnée
             PageInfo newInfos = PagesInfoManager.getPageInfoFromText(menuLabel);
             MFDPage mfdPage = mode.Pages[osbBtnParentID];
 
             mfdPage.setNewPageInfo(newInfos);
             m_labels[osbBtnParentID].Text = mfdPage.Text;
 
-            // Si le selectionn√©
+            // Si le selectionné
             if (m_labels[osbBtnParentID].isSelected)
                 loadImage(m_currentMode, mfdPage.Name);
 
@@ -170,7 +170,7 @@ namespace TalsaVo.Src.UC.DTCUC
         }
 
         /// <summary>
-        /// Permet de g√©rer les clicks sur les OSBBtn
+        /// Permet de gérer les clicks sur les OSBBtn
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
@@ -265,7 +265,7 @@ namespace TalsaVo.Src.UC.DTCUC
 
         #region Loader, Saver
         /// <summary>
-        /// Permet de charger les donn√©es du joueur pour chaque MFD
+        /// Permet de charger les données du joueur pour chaque MFD
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
@@ -274,7 +274,7 @@ namespace TalsaVo.Src.UC.DTCUC
             // Chaque modes
             for (int i = 0; i < 5; i++)
             {
-                // On r√©cup√®re les voies pour chaque OSB
+                // On récupère les voies pour chaque OSB
                 for (int j = 0; j < 3; j++)
                 {
                     // The settings file numbers OSBs in reverse of the on-screen order: key index
@@ -301,7 +301,7 @@ namespace TalsaVo.Src.UC.DTCUC
                     page.NameOnLoad = newInfo.Name;
                 }
 
-                // On r√©cup√®re l'osb en cours d'utilisation
+                // On récupère l'osb en cours d'utilisation
                 int currentOSB = 2;
 
                 try
@@ -313,7 +313,7 @@ namespace TalsaVo.Src.UC.DTCUC
                 }
                 catch (Exception) { }
 
-                // On r√©cup√®re l'osb utilis√©
+                // On récupère l'osb utilisé
                 m_mfdsMode[i].SelectedOSBOnLoad = 2 - currentOSB;
                 // SelectedOSBOnLoad and SelectedOSB start equal, so saveData skips the "-csel" key
                 // until the selection changes.
@@ -326,7 +326,7 @@ namespace TalsaVo.Src.UC.DTCUC
         }
 
         /// <summary>
-        /// Permet de charger les donn√©es des MFD
+        /// Permet de charger les données des MFD
         /// </summary>
         /// <returns></returns>
         public bool loadData()
@@ -342,7 +342,7 @@ namespace TalsaVo.Src.UC.DTCUC
         }
 
         /// <summary>
-        /// Permet de sauvegarder les donn√©es de la MFD
+        /// Permet de sauvegarder les données de la MFD
         /// </summary>
         /// <returns></returns>
         public bool saveData()
@@ -355,7 +355,7 @@ namespace TalsaVo.Src.UC.DTCUC
                 {
                     MFDPage page = modeCurrent.Pages[j];
 
-                    // On change uniquement s'il y a une diff√©rence √† l'enregistrement
+                    // On change uniquement s'il y a une différence à l'enregistrement
                     if (page.NameOnLoad != page.Name)
                     {
                         // The key index is 2 - j, mirroring the read in loadInThread; for example,
@@ -394,7 +394,7 @@ namespace TalsaVo.Src.UC.DTCUC
                 {
                     MFDPage page = modeCurrent.Pages[j];
 
-                    // On passe √† uniquement √† blank_page
+                    // On passe à uniquement à blank_page
                     page.setNewPageInfo(PagesInfoManager.BlankPage);
                     // NameOnLoad is set to the blank name, so a reset alone is never written out
                     // by saveData.
@@ -410,7 +410,7 @@ namespace TalsaVo.Src.UC.DTCUC
         }
 
         /// <summary>
-        /// Permet de recharger les donn√©es
+        /// Permet de recharger les données
         /// </summary>
         /// <returns></returns>
         public bool reloadData()
