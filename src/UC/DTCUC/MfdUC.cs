@@ -122,7 +122,7 @@ namespace TalsaVo.Src.UC.DTCUC
         /// <param name="e"></param>
         void Menu_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
-            // MenuParent récupérer l'OSBBtn parent pour avoir son ID
+            // OsbBtnParent récupère l'OSBBtn parent pour avoir son ID
             MFDMode mode = m_mfdsMode[(int)m_currentMode];
             string menuLabel = e.ClickedItem.Text;
             // The OSB that owns the menu is found through its ID, set in the constructor to its
@@ -189,7 +189,7 @@ namespace TalsaVo.Src.UC.DTCUC
             {
                 // Exactly one OSB ends up selected; the flags on the label, button and page are
                 // kept in step.
-                bool isSelected = (m_btns[i] == osbCurrent) ? true : false;
+                bool isSelected = m_btns[i] == osbCurrent;
 
                 m_labels[i].isSelected = isSelected;
                 m_btns[i].isSelected = isSelected;

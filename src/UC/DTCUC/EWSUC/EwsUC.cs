@@ -80,8 +80,7 @@ namespace TalsaVo.Src.UC.DTCUC.EWSUC
 
 		private static decimal clamp(NumericUpDown num, double val)
 		{
-			decimal d = (decimal)Math.Max((double)num.Minimum, Math.Min((double)num.Maximum, val));
-			return d;
+			return (decimal)Math.Max((double)num.Minimum, Math.Min((double)num.Maximum, val));
 		}
 
 		private void displayProgram()
