@@ -80,14 +80,14 @@ namespace TalsaVo.Tests
                     Assert.True(Ui.field<GroupBox>(devices, "profilsGrpBox").Enabled);
                     Ui.field<TextBox>(devices, "profil1TxtBox").Text = "/profiles/voice.tmj";
                     Ui.field<Button>(s, "atStartBtn").PerformClick();
-                    FavoriteProgsUC atStart = Ui.field<FavoriteProgsUC>(s, "favoriteProgsUC2");
+                    FavoriteProgsUC atStart = Ui.field<FavoriteProgsUC>(s, "atStartProgsUC");
                     add(atStart, "", "-a");
                     add(atStart, "/bin/prog", "-a");
                     Ui.field<Button>(s, "hostPanelBtn").PerformClick();
-                    FavoriteIPsUC gameHosts = Ui.field<FavoriteIPsUC>(s, "favoriteIPsUC1");
+                    FavoriteIPsUC gameHosts = Ui.field<FavoriteIPsUC>(s, "gameHostIPsUC");
                     add(gameHosts, "", "127.0.0.4");
                     add(gameHosts, "Wing", "127.0.0.4");
-                    add(Ui.field<FavoriteIPsUC>(s, "favoriteIPsUC2"), "Voice", "127.0.0.5");
+                    add(Ui.field<FavoriteIPsUC>(s, "ivcHostIPsUC"), "Voice", "127.0.0.5");
                     // settings.xml held by another program: Ok tells so and leaves the dialog open.
                     using (new FileStream(Path.Combine(Application.StartupPath, "settings.xml"), FileMode.Open, FileAccess.Read, FileShare.None))
                     {

@@ -88,11 +88,11 @@ namespace TalsaVo.Src.Forms
             this.Text = "Updating TalsaVo...";
             File.Move(Path.GetFileName(Application.ExecutablePath), "TalsaVo_OLD.exe");
 
-            Zip unZip = new Zip();
-            unZip.ProgressBar = progressBar1;
-            unZip.ProgressLabel = progressBarLbl;
-            unZip.SizeLabel = sizeLbl;
-            if (!unZip.unZip(Path.GetFileName(filesToDownload[1])))
+            Zip zip = new Zip();
+            zip.ProgressBar = progressBar1;
+            zip.ProgressLabel = progressBarLbl;
+            zip.SizeLabel = sizeLbl;
+            if (!zip.unZip(Path.GetFileName(filesToDownload[1])))
             {
                 // The old version takes its place back.
                 File.Delete(Path.GetFileName(Application.ExecutablePath));

@@ -18,9 +18,9 @@ namespace TalsaVo.Src.Forms
         private void InitializeComponent()
         {
             this.groupBox1 = new System.Windows.Forms.GroupBox();
-            this.favoriteIPsUC1 = new TalsaVo.Src.UC.ConfigUC.FavoriteIPsUC();
+            this.gameHostIPsUC = new TalsaVo.Src.UC.ConfigUC.FavoriteIPsUC();
             this.groupBox2 = new System.Windows.Forms.GroupBox();
-            this.favoriteIPsUC2 = new TalsaVo.Src.UC.ConfigUC.FavoriteIPsUC();
+            this.ivcHostIPsUC = new TalsaVo.Src.UC.ConfigUC.FavoriteIPsUC();
             this.applyBtn = new System.Windows.Forms.Button();
             this.cancelBtn = new System.Windows.Forms.Button();
             this.okBtn = new System.Windows.Forms.Button();
@@ -40,10 +40,10 @@ namespace TalsaVo.Src.Forms
             this.checkAtStartUC = new TalsaVo.Src.UC.ConfigUC.CheckAtStartUC();
             this.onClosePnl = new System.Windows.Forms.Panel();
             this.groupBox4 = new System.Windows.Forms.GroupBox();
-            this.favoriteProgsUC1 = new TalsaVo.Src.UC.ConfigUC.FavoriteProgsUC();
+            this.onCloseProgsUC = new TalsaVo.Src.UC.ConfigUC.FavoriteProgsUC();
             this.atStartPnl = new System.Windows.Forms.Panel();
             this.groupBox5 = new System.Windows.Forms.GroupBox();
-            this.favoriteProgsUC2 = new TalsaVo.Src.UC.ConfigUC.FavoriteProgsUC();
+            this.atStartProgsUC = new TalsaVo.Src.UC.ConfigUC.FavoriteProgsUC();
             this.splitter1 = new System.Windows.Forms.Splitter();
             this.devicesBtn = new System.Windows.Forms.Button();
             this.onCloseBtn = new System.Windows.Forms.Button();
@@ -68,7 +68,7 @@ namespace TalsaVo.Src.Forms
             // 
             this.groupBox1.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.groupBox1.Controls.Add(this.favoriteIPsUC1);
+            this.groupBox1.Controls.Add(this.gameHostIPsUC);
             this.groupBox1.Location = new System.Drawing.Point(6, 12);
             this.groupBox1.Name = "groupBox1";
             this.groupBox1.Size = new System.Drawing.Size(455, 199);
@@ -76,20 +76,20 @@ namespace TalsaVo.Src.Forms
             this.groupBox1.TabStop = false;
             this.groupBox1.Text = "Game Host IPs";
             // 
-            // favoriteIPsUC1
+            // gameHostIPsUC
             // 
-            this.favoriteIPsUC1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.favoriteIPsUC1.Location = new System.Drawing.Point(3, 16);
-            this.favoriteIPsUC1.Name = "favoriteIPsUC1";
-            this.favoriteIPsUC1.Profiles = null;
-            this.favoriteIPsUC1.Size = new System.Drawing.Size(449, 180);
-            this.favoriteIPsUC1.TabIndex = 0;
+            this.gameHostIPsUC.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.gameHostIPsUC.Location = new System.Drawing.Point(3, 16);
+            this.gameHostIPsUC.Name = "gameHostIPsUC";
+            this.gameHostIPsUC.Profiles = null;
+            this.gameHostIPsUC.Size = new System.Drawing.Size(449, 180);
+            this.gameHostIPsUC.TabIndex = 0;
             // 
             // groupBox2
             // 
             this.groupBox2.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.groupBox2.Controls.Add(this.favoriteIPsUC2);
+            this.groupBox2.Controls.Add(this.ivcHostIPsUC);
             this.groupBox2.Location = new System.Drawing.Point(6, 217);
             this.groupBox2.Name = "groupBox2";
             this.groupBox2.Size = new System.Drawing.Size(455, 196);
@@ -97,14 +97,14 @@ namespace TalsaVo.Src.Forms
             this.groupBox2.TabStop = false;
             this.groupBox2.Text = "Ivc Host IPs";
             // 
-            // favoriteIPsUC2
+            // ivcHostIPsUC
             // 
-            this.favoriteIPsUC2.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.favoriteIPsUC2.Location = new System.Drawing.Point(3, 16);
-            this.favoriteIPsUC2.Name = "favoriteIPsUC2";
-            this.favoriteIPsUC2.Profiles = null;
-            this.favoriteIPsUC2.Size = new System.Drawing.Size(449, 177);
-            this.favoriteIPsUC2.TabIndex = 0;
+            this.ivcHostIPsUC.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.ivcHostIPsUC.Location = new System.Drawing.Point(3, 16);
+            this.ivcHostIPsUC.Name = "ivcHostIPsUC";
+            this.ivcHostIPsUC.Profiles = null;
+            this.ivcHostIPsUC.Size = new System.Drawing.Size(449, 177);
+            this.ivcHostIPsUC.TabIndex = 0;
             // 
             // applyBtn
             // 
@@ -299,7 +299,7 @@ namespace TalsaVo.Src.Forms
             // 
             this.groupBox4.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.groupBox4.Controls.Add(this.favoriteProgsUC1);
+            this.groupBox4.Controls.Add(this.onCloseProgsUC);
             this.groupBox4.Location = new System.Drawing.Point(6, 12);
             this.groupBox4.Name = "groupBox4";
             this.groupBox4.Size = new System.Drawing.Size(400, 402);
@@ -307,14 +307,14 @@ namespace TalsaVo.Src.Forms
             this.groupBox4.TabStop = false;
             this.groupBox4.Text = "Programs To Launch On Close";
             // 
-            // favoriteProgsUC1
+            // onCloseProgsUC
             // 
-            this.favoriteProgsUC1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.favoriteProgsUC1.Location = new System.Drawing.Point(3, 16);
-            this.favoriteProgsUC1.Name = "favoriteProgsUC1";
-            this.favoriteProgsUC1.Profiles = null;
-            this.favoriteProgsUC1.Size = new System.Drawing.Size(394, 383);
-            this.favoriteProgsUC1.TabIndex = 0;
+            this.onCloseProgsUC.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.onCloseProgsUC.Location = new System.Drawing.Point(3, 16);
+            this.onCloseProgsUC.Name = "onCloseProgsUC";
+            this.onCloseProgsUC.Profiles = null;
+            this.onCloseProgsUC.Size = new System.Drawing.Size(394, 383);
+            this.onCloseProgsUC.TabIndex = 0;
             // 
             // atStartPnl
             // 
@@ -328,7 +328,7 @@ namespace TalsaVo.Src.Forms
             // 
             this.groupBox5.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.groupBox5.Controls.Add(this.favoriteProgsUC2);
+            this.groupBox5.Controls.Add(this.atStartProgsUC);
             this.groupBox5.Location = new System.Drawing.Point(6, 12);
             this.groupBox5.Name = "groupBox5";
             this.groupBox5.Size = new System.Drawing.Size(400, 402);
@@ -336,14 +336,14 @@ namespace TalsaVo.Src.Forms
             this.groupBox5.TabStop = false;
             this.groupBox5.Text = "Programs To Launch At Start";
             // 
-            // favoriteProgsUC2
+            // atStartProgsUC
             // 
-            this.favoriteProgsUC2.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.favoriteProgsUC2.Location = new System.Drawing.Point(3, 16);
-            this.favoriteProgsUC2.Name = "favoriteProgsUC2";
-            this.favoriteProgsUC2.Profiles = null;
-            this.favoriteProgsUC2.Size = new System.Drawing.Size(394, 383);
-            this.favoriteProgsUC2.TabIndex = 7;
+            this.atStartProgsUC.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.atStartProgsUC.Location = new System.Drawing.Point(3, 16);
+            this.atStartProgsUC.Name = "atStartProgsUC";
+            this.atStartProgsUC.Profiles = null;
+            this.atStartProgsUC.Size = new System.Drawing.Size(394, 383);
+            this.atStartProgsUC.TabIndex = 7;
             // 
             // splitter1
             // 
@@ -391,7 +391,7 @@ namespace TalsaVo.Src.Forms
             this.atStartBtn.TabIndex = 0;
             this.atStartBtn.Text = "At Start";
             this.atStartBtn.UseVisualStyleBackColor = false;
-            this.atStartBtn.Click += new System.EventHandler(this.onStartBtn_Click);
+            this.atStartBtn.Click += new System.EventHandler(this.atStartBtn_Click);
             // 
             // SettingsDsg
             // 
@@ -414,8 +414,8 @@ namespace TalsaVo.Src.Forms
             this.Name = "SettingsDsg";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "OF Launcher Settings";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.ConfigDsg_FormClosing);
-            this.Load += new System.EventHandler(this.ConfigDsg_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.SettingsDsg_FormClosing);
+            this.Load += new System.EventHandler(this.SettingsDsg_Load);
             this.groupBox1.ResumeLayout(false);
             this.groupBox2.ResumeLayout(false);
             this.ftpPnl.ResumeLayout(false);
@@ -438,9 +438,9 @@ namespace TalsaVo.Src.Forms
 
         private TalsaVo.Src.UC.FileTransfertUC.FtpSettingsUC ftpConfigUC;
         private System.Windows.Forms.GroupBox groupBox1;
-        private TalsaVo.Src.UC.ConfigUC.FavoriteIPsUC favoriteIPsUC1;
+        private TalsaVo.Src.UC.ConfigUC.FavoriteIPsUC gameHostIPsUC;
         private System.Windows.Forms.GroupBox groupBox2;
-        private TalsaVo.Src.UC.ConfigUC.FavoriteIPsUC favoriteIPsUC2;
+        private TalsaVo.Src.UC.ConfigUC.FavoriteIPsUC ivcHostIPsUC;
         private System.Windows.Forms.Button applyBtn;
         private System.Windows.Forms.Button cancelBtn;
         private System.Windows.Forms.Button okBtn;
@@ -461,11 +461,11 @@ namespace TalsaVo.Src.Forms
         private System.Windows.Forms.Panel devicesPnl;
         private TalsaVo.Src.UC.ConfigUC.CheckAtStartUC checkAtStartUC;
         private TalsaVo.Src.UC.ConfigUC.DeviceToLaunch deviceToLaunchUC;
-        private TalsaVo.Src.UC.ConfigUC.FavoriteProgsUC favoriteProgsUC1;
+        private TalsaVo.Src.UC.ConfigUC.FavoriteProgsUC onCloseProgsUC;
         private System.Windows.Forms.GroupBox groupBox4;
         private System.Windows.Forms.Button atStartBtn;
         private System.Windows.Forms.Panel atStartPnl;
         private System.Windows.Forms.GroupBox groupBox5;
-        private TalsaVo.Src.UC.ConfigUC.FavoriteProgsUC favoriteProgsUC2;
+        private TalsaVo.Src.UC.ConfigUC.FavoriteProgsUC atStartProgsUC;
     }
 }

@@ -25,7 +25,7 @@ namespace TalsaVo.Src.Forms
         #endregion
 
         #region Loading
-        private void ConfigDsg_Load(object sender, EventArgs e)
+        private void SettingsDsg_Load(object sender, EventArgs e)
         {
             // The array order must match the buttons the click handlers pass in, since
             // newButtonPressed finds the pressed button by reference here.
@@ -83,8 +83,7 @@ namespace TalsaVo.Src.Forms
         #region Panel Configuration
         private void onCloseBtn_Click(object sender, EventArgs e)
         {
-            Button b1 = (Button)sender;
-            this.newButtonPressed(b1);
+            this.newButtonPressed((Button)sender);
             this.onClosePnl.Visible = true;
             this.atStartPnl.Visible = false;
             this.devicesPnl.Visible = false;
@@ -93,10 +92,9 @@ namespace TalsaVo.Src.Forms
             this.hostsPnl.Visible = false;
         }
 
-        private void onStartBtn_Click(object sender, EventArgs e)
+        private void atStartBtn_Click(object sender, EventArgs e)
         {
-            Button b1 = (Button)sender;
-            this.newButtonPressed(b1);
+            this.newButtonPressed((Button)sender);
             this.atStartPnl.Visible = true;
             this.onClosePnl.Visible = false;
             this.devicesPnl.Visible = false;
@@ -107,8 +105,7 @@ namespace TalsaVo.Src.Forms
 
         private void devicesBtn_Click(object sender, EventArgs e)
         {
-            Button b1 = (Button)sender;
-            this.newButtonPressed(b1);
+            this.newButtonPressed((Button)sender);
             this.atStartPnl.Visible = false;
             this.onClosePnl.Visible = false;
             this.devicesPnl.Visible = true;
@@ -119,8 +116,7 @@ namespace TalsaVo.Src.Forms
 
         private void hostPanelBtn_Click(object sender, EventArgs e)
         {
-            Button b1 = (Button)sender;
-            this.newButtonPressed(b1);
+            this.newButtonPressed((Button)sender);
             this.atStartPnl.Visible = false;
             this.onClosePnl.Visible = false;
             this.devicesPnl.Visible = false;
@@ -131,8 +127,7 @@ namespace TalsaVo.Src.Forms
 
         private void ftpPanelBtn_Click(object sender, EventArgs e)
         {
-            Button b1 = (Button)sender;
-            this.newButtonPressed(b1);
+            this.newButtonPressed((Button)sender);
             this.atStartPnl.Visible = false;
             this.onClosePnl.Visible = false;
             this.devicesPnl.Visible = false;
@@ -143,8 +138,7 @@ namespace TalsaVo.Src.Forms
 
         private void connectionPanelBtn_Click(object sender, EventArgs e)
         {
-            Button b1 = (Button)sender;
-            this.newButtonPressed(b1);
+            this.newButtonPressed((Button)sender);
             this.atStartPnl.Visible = false;
             this.onClosePnl.Visible = false;
             this.devicesPnl.Visible = false;
@@ -200,14 +194,14 @@ namespace TalsaVo.Src.Forms
                 this.deviceToLaunchUC.loadData();
                 this.ftpConfigUC.loadData();
 
-                this.favoriteProgsUC2.Profiles = Settings.Instance.ProgsAtStart;
-                this.favoriteProgsUC2.loadData();
-                this.favoriteProgsUC1.Profiles = Settings.Instance.ProgsOnClose;
-                this.favoriteProgsUC1.loadData();
-                this.favoriteIPsUC1.Profiles = Settings.Instance.GameHost;
-                this.favoriteIPsUC1.loadData();
-                this.favoriteIPsUC2.Profiles = Settings.Instance.IvcHost;
-                this.favoriteIPsUC2.loadData();
+                this.atStartProgsUC.Profiles = Settings.Instance.ProgsAtStart;
+                this.atStartProgsUC.loadData();
+                this.onCloseProgsUC.Profiles = Settings.Instance.ProgsOnClose;
+                this.onCloseProgsUC.loadData();
+                this.gameHostIPsUC.Profiles = Settings.Instance.GameHost;
+                this.gameHostIPsUC.loadData();
+                this.ivcHostIPsUC.Profiles = Settings.Instance.IvcHost;
+                this.ivcHostIPsUC.loadData();
                 return true;
             }
             catch (Exception)
@@ -229,15 +223,15 @@ namespace TalsaVo.Src.Forms
 
                 // Each list's saveData runs before its Profiles are copied back into Settings, so
                 // Settings receives the edited list rather than the loaded one.
-                this.favoriteProgsUC2.saveData();
-                Settings.Instance.ProgsAtStart =this.favoriteProgsUC2.Profiles;
-                this.favoriteProgsUC1.saveData();
-                Settings.Instance.ProgsOnClose = this.favoriteProgsUC1.Profiles;
+                this.atStartProgsUC.saveData();
+                Settings.Instance.ProgsAtStart =this.atStartProgsUC.Profiles;
+                this.onCloseProgsUC.saveData();
+                Settings.Instance.ProgsOnClose = this.onCloseProgsUC.Profiles;
                 this.ftpConfigUC.saveData();
-                this.favoriteIPsUC1.saveData();
-                Settings.Instance.GameHost = this.favoriteIPsUC1.Profiles;
-                this.favoriteIPsUC2.saveData();
-                Settings.Instance.IvcHost = this.favoriteIPsUC2.Profiles;
+                this.gameHostIPsUC.saveData();
+                Settings.Instance.GameHost = this.gameHostIPsUC.Profiles;
+                this.ivcHostIPsUC.saveData();
+                Settings.Instance.IvcHost = this.ivcHostIPsUC.Profiles;
 
                 // The XML file is written only after every page has pushed its values into
                 // Settings; a throw in any earlier page skips the write and returns false.
@@ -271,7 +265,7 @@ namespace TalsaVo.Src.Forms
         /// <summary>
         /// Covers closing by the title bar, which does not pass through Ok or Cancel.
         /// </summary>
-        private void ConfigDsg_FormClosing(object sender, FormClosingEventArgs e)
+        private void SettingsDsg_FormClosing(object sender, FormClosingEventArgs e)
         {
             this.connectionTestUC.closeAllConnections();
         }

@@ -41,7 +41,7 @@ namespace TalsaVo.Src.Forms
 			}
 		}
 
-		private void ProgressDsg_Load(object sender, System.EventArgs e)
+		private void WaitDsg_Load(object sender, System.EventArgs e)
 		{
 			this.Text = "Please wait...";
 			this.progressBar1.Maximum = 100;
@@ -137,7 +137,7 @@ namespace TalsaVo.Src.Forms
 			this.Name = "WaitDsg";
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 			this.Text = "ProgressForm";
-			this.Load += new System.EventHandler(this.ProgressDsg_Load);
+			this.Load += new System.EventHandler(this.WaitDsg_Load);
 			this.ResumeLayout(false);
 			this.PerformLayout();
 		}

@@ -44,15 +44,15 @@ namespace TalsaVo.Src.Updater
 
                 if (pageContent != null && pageContent.Length > 0)
                 {
-                    AvailableVersion availableVersion = getAvailableVersion(pageContent[0]);
-                    this.availableVersion = availableVersion.Num;
+                    AvailableVersion siteVersion = getAvailableVersion(pageContent[0]);
+                    this.availableVersion = siteVersion.Num;
 
-                    if (availableVersion.Num != Application.ProductVersion)
+                    if (siteVersion.Num != Application.ProductVersion)
                     {
-                        for (int i = 0; i < availableVersion.Files.Count; i++)
+                        for (int i = 0; i < siteVersion.Files.Count; i++)
                         {
-                            progressForm.FilesToDownload.Add(availableVersion.Files[i].Url);
-                            progressForm.ProgressBarTexts.Add(availableVersion.Files[i].Msg);
+                            progressForm.FilesToDownload.Add(siteVersion.Files[i].Url);
+                            progressForm.ProgressBarTexts.Add(siteVersion.Files[i].Msg);
                         }
                         state = UpdateManager.NEW_VERSION;                        
                     }
@@ -83,7 +83,6 @@ namespace TalsaVo.Src.Updater
 
         private AvailableVersion getAvailableVersion(string pageContent)
         {
-            string xmlFile = Path.GetRandomFileName();
             AvailableVersion av = null;
 
             try
@@ -95,7 +94,6 @@ namespace TalsaVo.Src.Updater
                 txtReader.Close();
             }
             catch (Exception) { }
-            finally { File.Delete(xmlFile); }
 
             return av;
         }

@@ -142,8 +142,8 @@ namespace TalsaVo.Src.Updater
             // Marshals onto the UI thread when extraction runs on a worker thread.
             if (this.progressBar.InvokeRequired)
             {
-                MyHandlers.IntHandler myint = new MyHandlers.IntHandler(this.incrementProgress);
-                this.progressBar.Invoke(myint, new object[] { value });
+                MyHandlers.IntHandler handler = new MyHandlers.IntHandler(this.incrementProgress);
+                this.progressBar.Invoke(handler, new object[] { value });
             }
             else
             {
@@ -154,8 +154,8 @@ namespace TalsaVo.Src.Updater
         {
             if (this.sizeLabel.InvokeRequired)
             {
-                MyHandlers.VoidHandler voida = new MyHandlers.VoidHandler(this.changeSizeLabel);
-                this.sizeLabel.Invoke(voida);
+                MyHandlers.VoidHandler handler = new MyHandlers.VoidHandler(this.changeSizeLabel);
+                this.sizeLabel.Invoke(handler);
             }
             else
             {
