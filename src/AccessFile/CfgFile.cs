@@ -6,8 +6,8 @@ namespace TalsaVo.Src.AccessFile
 {
     class CfgFile
     {
-        private string cfgFile = "";
-        private String[] file;
+        private string cfgFilePath = "";
+        private String[] lines;
 
         /// <summary>
         /// Built when the type is first used, and the constructor reads the file at once.
@@ -30,7 +30,7 @@ namespace TalsaVo.Src.AccessFile
 
         public void reloadCfgFile()
         {
-            this.file = readCfgFile(Datas.Instance.FalconBMSFilePath);
+            this.lines = readCfgFile(Datas.Instance.FalconBMSFilePath);
         }
 
 
@@ -41,17 +41,17 @@ namespace TalsaVo.Src.AccessFile
         /// </summary>
         public string getValue(String param)
         {
-            if (this.file != null && this.file.Length > 0)
+            if (this.lines != null && this.lines.Length > 0)
             {
                 int i = 0;
                 bool boucle = true;
                 String value = "";
-                while (boucle && i < this.file.Length)
+                while (boucle && i < this.lines.Length)
                 {
-                    if (this.file[i].Contains(param))
+                    if (this.lines[i].Contains(param))
                     {
                         boucle = false;
-                        value = this.file[i].Split(new String[] { param }, StringSplitOptions.None)[1];
+                        value = this.lines[i].Split(new String[] { param }, StringSplitOptions.None)[1];
                     }
                     i++;
                 }
@@ -72,28 +72,28 @@ namespace TalsaVo.Src.AccessFile
         {
             bool done = false;
 
-            if (this.file != null)
+            if (this.lines != null)
             {
-                for (int i = 0; !done && i < this.file.Length; i++)
+                for (int i = 0; !done && i < this.lines.Length; i++)
                 {
-                    if (this.file[i].Contains(param))
+                    if (this.lines[i].Contains(param))
                     {
                         done = true;
-                        this.file[i] = "set " + param + " " + value;
+                        this.lines[i] = "set " + param + " " + value;
                     }
                 }
             }
             if (!done)
             {
-                this.file = Util.addStringToTab(this.file, "set " + param + " " + value);
+                this.lines = Util.addStringToTab(this.lines, "set " + param + " " + value);
             }
         }
 
 
         public void WriteCfgFile()
         {
-            if (Directory.Exists(Path.GetDirectoryName(cfgFile)))
-                File.WriteAllLines(cfgFile, file);
+            if (Directory.Exists(Path.GetDirectoryName(cfgFilePath)))
+                File.WriteAllLines(cfgFilePath, lines);
         }
 
 
@@ -104,8 +104,8 @@ namespace TalsaVo.Src.AccessFile
         {
             try
             {
-                this.cfgFile = cfgFile;
-                if (!File.Exists(this.cfgFile))
+                this.cfgFilePath = cfgFile;
+                if (!File.Exists(this.cfgFilePath))
                 {
                     File.WriteAllText(cfgFile, "");
                 }

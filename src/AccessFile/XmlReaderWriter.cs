@@ -43,12 +43,12 @@ namespace TalsaVo.Src.AccessFile
         /// </summary>
         private void replaceOldXml()
         {
-            string tmp = File.ReadAllText(Application.StartupPath + Path.DirectorySeparatorChar + "settings.xml");
-            tmp = tmp
+            string content = File.ReadAllText(Application.StartupPath + Path.DirectorySeparatorChar + "settings.xml");
+            content = content
                 .Replace("name=", "Name=")
                 .Replace("<profile", "<Profile")
                 .Replace("</profile>", "</Profile>");
-            File.WriteAllText(Application.StartupPath + Path.DirectorySeparatorChar + "settings.xml", tmp);
+            File.WriteAllText(Application.StartupPath + Path.DirectorySeparatorChar + "settings.xml", content);
 
             string[] lines = File.ReadAllLines(Application.StartupPath + Path.DirectorySeparatorChar + "settings.xml");
             if (lines == null) return;
@@ -136,8 +136,8 @@ namespace TalsaVo.Src.AccessFile
         {
             bool save_ancient_settings = false;
 
-            string tmp = File.ReadAllText(Application.StartupPath + Path.DirectorySeparatorChar + "settings.xml");
-            if (tmp.Contains("encoding=\"iso-8859-15\""))
+            string content = File.ReadAllText(Application.StartupPath + Path.DirectorySeparatorChar + "settings.xml");
+            if (content.Contains("encoding=\"iso-8859-15\""))
             {
                 save_ancient_settings = true;
                 replaceOldXml();       
@@ -145,10 +145,10 @@ namespace TalsaVo.Src.AccessFile
 
             // FileMode.Open throws if settings.xml is missing. Deserializing replaces the whole
             // Settings singleton.
-            using (FileStream Stream = new FileStream(Application.StartupPath + Path.DirectorySeparatorChar + "settings.xml", FileMode.Open))
+            using (FileStream stream = new FileStream(Application.StartupPath + Path.DirectorySeparatorChar + "settings.xml", FileMode.Open))
             {
-                XmlSerializer Out = new XmlSerializer(typeof(Settings));
-                Settings.Instance = (Settings)Out.Deserialize(Stream);
+                XmlSerializer reader = new XmlSerializer(typeof(Settings));
+                Settings.Instance = (Settings)reader.Deserialize(stream);
             }
 
             // *** Migration du fichier ftppasswd (à côté de l'exe, où Passwd le lit) vers settings.xml

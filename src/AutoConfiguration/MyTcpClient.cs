@@ -54,10 +54,10 @@ namespace TalsaVo.Src.AutoConfiguration
 
         private void ConnectedCallback(IAsyncResult ar)
         {
-            TcpClient s = (TcpClient)ar.AsyncState;
-            if (s.Connected)
+            TcpClient client = (TcpClient)ar.AsyncState;
+            if (client.Connected)
             {
-                s.EndConnect(ar);
+                client.EndConnect(ar);
                 timer.Stop();
             }
             connectDone.Set();

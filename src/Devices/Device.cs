@@ -40,29 +40,29 @@ namespace TalsaVo.Src.Devices
             symbolicName = symbolicName.Substring(2);
             symbolicName = @"\\" + symbolicName;
             bool resu = false;
-            string[] sp = symbolicName.Split(new char[] { '{' });
+            string[] parts = symbolicName.Split(new char[] { '{' });
             // The last "{...}" segment is the interface class key under DeviceClasses.
-            string strecherh = "{" + sp[sp.Length - 1];
-            RegistryKey deviceClasses = Registry.LocalMachine.OpenSubKey(@"SYSTEM\CurrentControlSet\Control\DeviceClasses").OpenSubKey(strecherh);
+            string interfaceClassKey = "{" + parts[parts.Length - 1];
+            RegistryKey deviceClasses = Registry.LocalMachine.OpenSubKey(@"SYSTEM\CurrentControlSet\Control\DeviceClasses").OpenSubKey(interfaceClassKey);
             try
             {
-                string[] deviceClassesValues = deviceClasses.GetSubKeyNames();
-                bool bFind = true;
+                string[] deviceClassesSubKeyNames = deviceClasses.GetSubKeyNames();
+                bool bSearching = true;
 
                 // Stops at the first matching link with Linked = 1. A missing key or value ends
                 // the scan and returns what was found so far.
-                for (int i = 0; bFind && (i < deviceClasses.SubKeyCount); i++)
+                for (int i = 0; bSearching && (i < deviceClasses.SubKeyCount); i++)
                 {
-                    RegistryKey test123 = deviceClasses.OpenSubKey(deviceClassesValues[i]).OpenSubKey("#");
-                    if (test123.GetValue("SymbolicLink").ToString().Equals(symbolicName))
+                    RegistryKey linkKey = deviceClasses.OpenSubKey(deviceClassesSubKeyNames[i]).OpenSubKey("#");
+                    if (linkKey.GetValue("SymbolicLink").ToString().Equals(symbolicName))
                     {
                         try
                         {
                             // A non-numeric Linked value is ignored for that entry.
-                            if (Convert.ToInt16(test123.OpenSubKey("Control").GetValue("Linked").ToString()) == 1)
+                            if (Convert.ToInt16(linkKey.OpenSubKey("Control").GetValue("Linked").ToString()) == 1)
                             {
                                 resu = true;
-                                bFind = false;
+                                bSearching = false;
                             }
                         }
                         catch (Exception) { }
@@ -81,22 +81,22 @@ namespace TalsaVo.Src.Devices
         {
             try
             {
-                RegistryKey USBSub = Registry.LocalMachine.OpenSubKey(@"SYSTEM\CurrentControlSet\Enum\USB");
-                string[] subKeysName = USBSub.GetSubKeyNames();
-                int findInUSB = 0;
+                RegistryKey usbKey = Registry.LocalMachine.OpenSubKey(@"SYSTEM\CurrentControlSet\Enum\USB");
+                string[] subKeysName = usbKey.GetSubKeyNames();
+                int usbIndex = 0;
                 bool resu = false;
-                for (; findInUSB < USBSub.SubKeyCount; findInUSB++)
+                for (; usbIndex < usbKey.SubKeyCount; usbIndex++)
                 {
-                    RegistryKey SubUSB = USBSub.OpenSubKey(subKeysName[findInUSB]);
-                    if (SubUSB.Name.ToLower().Contains(this.codeName))
+                    RegistryKey deviceKey = usbKey.OpenSubKey(subKeysName[usbIndex]);
+                    if (deviceKey.Name.ToLower().Contains(this.codeName))
                     {
-                        string[] subSubKeysName = SubUSB.GetSubKeyNames();
+                        string[] subSubKeysName = deviceKey.GetSubKeyNames();
 
-                        for (int i = 0; i < SubUSB.SubKeyCount; i++)
+                        for (int i = 0; i < deviceKey.SubKeyCount; i++)
                         {
                             try
                             {
-                                string symbolicName = SubUSB.OpenSubKey(subSubKeysName[i]).OpenSubKey("Device Parameters").GetValue("SymbolicName").ToString();
+                                string symbolicName = deviceKey.OpenSubKey(subSubKeysName[i]).OpenSubKey("Device Parameters").GetValue("SymbolicName").ToString();
                                 // With no '}' this yields an empty string, which throws in the
                                 // next call and skips that instance.
                                 symbolicName = symbolicName.Substring(0, symbolicName.IndexOf('}') + 1);

@@ -111,16 +111,16 @@ namespace TalsaVo.Src.Extra
                 windowClassName = null;
             }
 
-            IntPtr closeWindow = WinAPI.FindWindow(windowClassName, windowName);
-            if (closeWindow != IntPtr.Zero)
+            IntPtr hWnd = WinAPI.FindWindow(windowClassName, windowName);
+            if (hWnd != IntPtr.Zero)
             {
                 if (waitForClose)
                 {
-                    return WinAPI.SendMessage(closeWindow, wmClose, IntPtr.Zero, IntPtr.Zero);
+                    return WinAPI.SendMessage(hWnd, wmClose, IntPtr.Zero, IntPtr.Zero);
                 }
                 else
                 {
-                    return WinAPI.PostMessage(closeWindow, wmClose, IntPtr.Zero, IntPtr.Zero);
+                    return WinAPI.PostMessage(hWnd, wmClose, IntPtr.Zero, IntPtr.Zero);
                 }
             }
             return false;
@@ -138,22 +138,22 @@ namespace TalsaVo.Src.Extra
         /// </summary>
         public static bool destroyWindows(String windowName, String windowClassName, bool waitForClose)
         {
-            int wmClose = 0x0002;
+            int wmDestroy = 0x0002;
             if (windowClassName == "")
             {
                 windowClassName = null;
             }
 
-            IntPtr closeWindow = WinAPI.FindWindow(windowClassName, windowName);
-            if (closeWindow != IntPtr.Zero)
+            IntPtr hWnd = WinAPI.FindWindow(windowClassName, windowName);
+            if (hWnd != IntPtr.Zero)
             {
                 if (waitForClose)
                 {
-                    return WinAPI.SendMessage(closeWindow, wmClose, IntPtr.Zero, IntPtr.Zero);
+                    return WinAPI.SendMessage(hWnd, wmDestroy, IntPtr.Zero, IntPtr.Zero);
                 }
                 else
                 {
-                    return WinAPI.PostMessage(closeWindow, wmClose, IntPtr.Zero, IntPtr.Zero);
+                    return WinAPI.PostMessage(hWnd, wmDestroy, IntPtr.Zero, IntPtr.Zero);
                 }
             }
             return false;
@@ -168,7 +168,7 @@ namespace TalsaVo.Src.Extra
                 FileVersionInfo Info = FileVersionInfo.GetVersionInfo(file);
                 StringBuilder SB = new StringBuilder("");
                 SB.Append(Info.FileMajorPart).Append(".").Append(Info.FileMinorPart).Append(".").Append(Info.FileBuildPart).Append(".").Append(Info.FilePrivatePart).Append(" (").Append(Date.Day).Append("/").Append(Date.Month).Append("/").Append(Date.Year.ToString().Substring(2, 2)).Append(")");
-                return SB.ToString(); ;
+                return SB.ToString();
             }
             return "\"" + Path.GetFileName(file) + "\" not found";
         }
@@ -192,19 +192,19 @@ namespace TalsaVo.Src.Extra
         /// </summary>
         private static RegistryKey openRegKey(RegistryKey pKey, String path)
         {
-            String[] tmp = path.Split(new Char[] { '\\' });
+            String[] subKeyNames = path.Split(new Char[] { '\\' });
             try
             {
                 RegistryKey res = pKey;
-                for (int i = 0; i < tmp.Length; i++)
+                for (int i = 0; i < subKeyNames.Length; i++)
                 {
-                    if (res.OpenSubKey(tmp[i]) != null)
+                    if (res.OpenSubKey(subKeyNames[i]) != null)
                     {
-                        res = res.OpenSubKey(tmp[i], true);
+                        res = res.OpenSubKey(subKeyNames[i], true);
                     }
                     else
                     {
-                        res = res.CreateSubKey(tmp[i]);
+                        res = res.CreateSubKey(subKeyNames[i]);
                     }
                 }
                 return res;

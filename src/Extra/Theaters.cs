@@ -60,9 +60,9 @@ namespace TalsaVo.Src.Extra
                 Microsoft.Win32.RegistryKey key = Environnement.openLocalMachineRegKey(m_softwareRegKey + "\\Microprose\\Falcon\\4.0");
                 // A missing curTheater value makes ToString throw. The catch then clears the
                 // current theater, so the Korea default applies.
-                string t = key.GetValue("curTheater").ToString();
+                string theaterName = key.GetValue("curTheater").ToString();
                 key.Close();                
-                m_currTheater = this.getTheaterFromName(t);
+                m_currTheater = this.getTheaterFromName(theaterName);
             }
             catch (Exception) 
             {
@@ -88,11 +88,11 @@ namespace TalsaVo.Src.Extra
             get
             {
                 IEnumerator it_k = m_theaters.Keys.GetEnumerator();
-                List<string> tt = new List<string>();
+                List<string> names = new List<string>();
                 while (it_k.MoveNext())
-                    tt.Add(it_k.Current.ToString());
-                tt.Sort();
-                return tt;
+                    names.Add(it_k.Current.ToString());
+                names.Sort();
+                return names;
             }
         }
 
@@ -139,7 +139,7 @@ namespace TalsaVo.Src.Extra
         /// </summary>
         private string[] getTheatersPath()
         {
-            string[] lcontent = null;
+            string[] theaterPaths = null;
 
             if (!File.Exists(m_theaterFilePath) && Falcon.Instance.FalconDir != "Not Found") 
             { 
@@ -157,10 +157,10 @@ namespace TalsaVo.Src.Extra
                 // skipped too.
                 if (!lines[i].StartsWith("#") && !lines[i].Equals(""))
                 {
-                    lcontent = Util.addStringToTab(lcontent, Path.Combine(Falcon.Instance.FalconDir, lines[i]));
+                    theaterPaths = Util.addStringToTab(theaterPaths, Path.Combine(Falcon.Instance.FalconDir, lines[i]));
                 }
             }
-            return lcontent;
+            return theaterPaths;
         }
 
         private Hashtable getListTheaters()

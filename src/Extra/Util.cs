@@ -146,10 +146,10 @@ namespace TalsaVo.Src.Extra
 		}
 
 		/// <summary>
-		/// A null array is treated as empty; the result is always a new array one longer, with obj
+		/// A null array is treated as empty; the result is always a new array one longer, with value
 		/// last.
 		/// </summary>
-		public static string[] addStringToTab(string[] tab, string obj)
+		public static string[] addStringToTab(string[] tab, string value)
 		{
 			if (tab == null)
 			{
@@ -157,9 +157,8 @@ namespace TalsaVo.Src.Extra
 			}
 			string[] toReturn = new string[tab.Length + 1];
 			tab.CopyTo(toReturn, 0);
-			tab = toReturn;
-			tab[tab.Length - 1] = obj;
-			return tab;
+			toReturn[toReturn.Length - 1] = value;
+			return toReturn;
 		}
 	}
 }

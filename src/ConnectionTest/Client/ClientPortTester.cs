@@ -76,7 +76,7 @@ namespace TalsaVo.Src.ConnectionTest.Client
                 threads[i].Start();
             }
 
-            Boolean myContinue = true;
+            Boolean waiting = true;
             Stopwatch stopwatch = new Stopwatch();
 
             stopwatch.Start();
@@ -85,10 +85,10 @@ namespace TalsaVo.Src.ConnectionTest.Client
             {
                 if (clientsUDP[0].DataReceived && clientsUDP[1].DataReceived && clientsUDP[2].DataReceived && clientsUDP[3].DataReceived)
                 {
-                    myContinue = false;
+                    waiting = false;
                 }
             }
-            while (myContinue && stopwatch.ElapsedMilliseconds < 5000);
+            while (waiting && stopwatch.ElapsedMilliseconds < 5000);
 
             stopwatch.Stop();
             // Reached on timeout as well as on success; ports that got no data are then marked
@@ -114,8 +114,8 @@ namespace TalsaVo.Src.ConnectionTest.Client
         {
             if(this.launchTestBtn.InvokeRequired)
             {
-                MyHandlers.BooleanHandler delReturn = new MyHandlers.BooleanHandler(changeButtonState);
-                this.launchTestBtn.Invoke(delReturn, new object[] { state });
+                MyHandlers.BooleanHandler delChangeButtonState = new MyHandlers.BooleanHandler(changeButtonState);
+                this.launchTestBtn.Invoke(delChangeButtonState, new object[] { state });
             }
             else
             {

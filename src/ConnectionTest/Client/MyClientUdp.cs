@@ -23,7 +23,7 @@ namespace TalsaVo.Src.ConnectionTest.Client
 		private bool dataReceived;
 		private Hashtable firePictureBoxs;
 		private ImageList imageList;
-		private Socket so;
+		private Socket socket;
 
 		public MyClientUdp()
 		{
@@ -33,7 +33,7 @@ namespace TalsaVo.Src.ConnectionTest.Client
 		{
 			try
 			{
-				so = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
+				socket = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
 
 				try
 				{
@@ -41,7 +41,7 @@ namespace TalsaVo.Src.ConnectionTest.Client
 					// but the send is still tried.
 					IPHostEntry hostInfo = System.Net.Dns.GetHostEntry("");
 					IPEndPoint ipLocalEndPointUDP = new IPEndPoint(hostInfo.AddressList[0], 0);
-					so.Bind(ipLocalEndPointUDP);
+					socket.Bind(ipLocalEndPointUDP);
 				}
 				catch(Exception ex)
 				{
@@ -52,22 +52,22 @@ namespace TalsaVo.Src.ConnectionTest.Client
 				{
 					IPHostEntry hostInfo = System.Net.Dns.GetHostEntry(remoteIP);
 					IPEndPoint ipEndPointUDP = new IPEndPoint(hostInfo.AddressList[0], port);
-					EndPoint ep = (EndPoint)ipEndPointUDP;
-					byte[] toSend = Encoding.ASCII.GetBytes("blue".ToCharArray());
-					so.SendTo(toSend, (EndPoint)ipEndPointUDP);
+					EndPoint ep = ipEndPointUDP;
+					byte[] toSend = Encoding.ASCII.GetBytes("blue");
+					socket.SendTo(toSend, ipEndPointUDP);
 
 					// Two bytes hold exactly the expected "ok" reply; longer datagrams raise an
 					// error that ends the test silently.
-					byte[] blueReceived = new byte[2];
+					byte[] reply = new byte[2];
 					// Polls every 100 ms with no timeout; the loop ends only when a reply arrives
 					// or another thread sets DataReceived.
 					while (!dataReceived)
 					{
-						if (so.Available > 0)
+						if (socket.Available > 0)
 						{
-							so.ReceiveFrom(blueReceived, ref ep);
+							socket.ReceiveFrom(reply, ref ep);
 
-							actionWhenDataReceived(blueReceived);
+							actionWhenDataReceived(reply);
 						}
 						System.Threading.Thread.Sleep(100);
 					}
@@ -89,9 +89,9 @@ namespace TalsaVo.Src.ConnectionTest.Client
 		{
 			try
 			{
-				if (so != null)
+				if (socket != null)
 				{
-					so.Close();
+					socket.Close();
 				}
 			}
 			catch (Exception)
