@@ -20,10 +20,10 @@ namespace TalsaVo.Src
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(LauncherDsg));
             this.folderBrowserDialog1 = new System.Windows.Forms.FolderBrowserDialog();
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
-            this.optionsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.configureToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.optionsToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
-            this.steeingsToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.fileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.quitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.editToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.settingsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.configEditorToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
@@ -51,12 +51,12 @@ namespace TalsaVo.Src
             this.navRadioBox = new System.Windows.Forms.RadioButton();
             this.commsEWSPnl = new System.Windows.Forms.Panel();
             this.fileTransferTab = new System.Windows.Forms.TabPage();
-            this.filesTranfertTabs = new System.Windows.Forms.TabControl();
+            this.filesTransfertTabs = new System.Windows.Forms.TabControl();
             this.iniPage = new System.Windows.Forms.TabPage();
             this.tacPage = new System.Windows.Forms.TabPage();
             this.dtcPage = new System.Windows.Forms.TabPage();
             this.launcherAreaTab = new System.Windows.Forms.TabPage();
-            this.button1 = new System.Windows.Forms.Button();
+            this.tsSettingsBtn = new System.Windows.Forms.Button();
             this.doNotCloseChkBox = new System.Windows.Forms.CheckBox();
             this.versionGrpBox = new System.Windows.Forms.GroupBox();
             this.versionLbl = new System.Windows.Forms.Label();
@@ -98,7 +98,7 @@ namespace TalsaVo.Src
             this.avionicModeGrpBox.SuspendLayout();
             this.commsEWSPnl.SuspendLayout();
             this.fileTransferTab.SuspendLayout();
-            this.filesTranfertTabs.SuspendLayout();
+            this.filesTransfertTabs.SuspendLayout();
             this.launcherAreaTab.SuspendLayout();
             this.versionGrpBox.SuspendLayout();
             this.ofDirGrpBox.SuspendLayout();
@@ -112,8 +112,8 @@ namespace TalsaVo.Src
             this.menuStrip1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
             this.menuStrip1.GripMargin = new System.Windows.Forms.Padding(0, 2, 0, 2);
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.optionsToolStripMenuItem,
-            this.optionsToolStripMenuItem1,
+            this.fileToolStripMenuItem,
+            this.editToolStripMenuItem,
             this.toolsToolStripMenuItem,
             this.helpToolStripMenuItem});
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
@@ -122,39 +122,39 @@ namespace TalsaVo.Src
             this.menuStrip1.TabIndex = 1;
             this.menuStrip1.Text = "menuStrip1";
             // 
-            // optionsToolStripMenuItem
+            // fileToolStripMenuItem
             // 
-            this.optionsToolStripMenuItem.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
-            this.optionsToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.configureToolStripMenuItem});
-            this.optionsToolStripMenuItem.Name = "optionsToolStripMenuItem";
-            this.optionsToolStripMenuItem.Size = new System.Drawing.Size(35, 20);
-            this.optionsToolStripMenuItem.Text = "&File";
+            this.fileToolStripMenuItem.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.fileToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.quitToolStripMenuItem});
+            this.fileToolStripMenuItem.Name = "fileToolStripMenuItem";
+            this.fileToolStripMenuItem.Size = new System.Drawing.Size(35, 20);
+            this.fileToolStripMenuItem.Text = "&File";
             // 
-            // configureToolStripMenuItem
+            // quitToolStripMenuItem
             // 
-            this.configureToolStripMenuItem.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
-            this.configureToolStripMenuItem.Name = "configureToolStripMenuItem";
-            this.configureToolStripMenuItem.Size = new System.Drawing.Size(101, 22);
-            this.configureToolStripMenuItem.Text = "&Quit";
-            this.configureToolStripMenuItem.Click += new System.EventHandler(this.configureToolStripMenuItem_Click);
+            this.quitToolStripMenuItem.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.quitToolStripMenuItem.Name = "quitToolStripMenuItem";
+            this.quitToolStripMenuItem.Size = new System.Drawing.Size(101, 22);
+            this.quitToolStripMenuItem.Text = "&Quit";
+            this.quitToolStripMenuItem.Click += new System.EventHandler(this.quitToolStripMenuItem_Click);
             // 
-            // optionsToolStripMenuItem1
+            // editToolStripMenuItem
             // 
-            this.optionsToolStripMenuItem1.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
-            this.optionsToolStripMenuItem1.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.steeingsToolStripMenuItem1});
-            this.optionsToolStripMenuItem1.Name = "optionsToolStripMenuItem1";
-            this.optionsToolStripMenuItem1.Size = new System.Drawing.Size(36, 20);
-            this.optionsToolStripMenuItem1.Text = "&Edit";
+            this.editToolStripMenuItem.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.editToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.settingsToolStripMenuItem});
+            this.editToolStripMenuItem.Name = "editToolStripMenuItem";
+            this.editToolStripMenuItem.Size = new System.Drawing.Size(36, 20);
+            this.editToolStripMenuItem.Text = "&Edit";
             // 
-            // steeingsToolStripMenuItem1
+            // settingsToolStripMenuItem
             // 
-            this.steeingsToolStripMenuItem1.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
-            this.steeingsToolStripMenuItem1.Name = "steeingsToolStripMenuItem1";
-            this.steeingsToolStripMenuItem1.Size = new System.Drawing.Size(130, 22);
-            this.steeingsToolStripMenuItem1.Text = "&Settings...";
-            this.steeingsToolStripMenuItem1.Click += new System.EventHandler(this.settingsToolStripMenuItem1_Click);
+            this.settingsToolStripMenuItem.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.settingsToolStripMenuItem.Name = "settingsToolStripMenuItem";
+            this.settingsToolStripMenuItem.Size = new System.Drawing.Size(130, 22);
+            this.settingsToolStripMenuItem.Text = "&Settings...";
+            this.settingsToolStripMenuItem.Click += new System.EventHandler(this.settingsToolStripMenuItem_Click);
             // 
             // toolsToolStripMenuItem
             // 
@@ -259,7 +259,7 @@ namespace TalsaVo.Src
             this.commsEwsPanelBtn.TabIndex = 0;
             this.commsEwsPanelBtn.Text = "Comms / EWS";
             this.commsEwsPanelBtn.UseVisualStyleBackColor = false;
-            this.commsEwsPanelBtn.Click += new System.EventHandler(this.commsEWSConfigBtn_Click);
+            this.commsEwsPanelBtn.Click += new System.EventHandler(this.commsEwsPanelBtn_Click);
             // 
             // mfdsPanelBtn
             // 
@@ -271,7 +271,7 @@ namespace TalsaVo.Src
             this.mfdsPanelBtn.TabIndex = 1;
             this.mfdsPanelBtn.Text = "MFDs";
             this.mfdsPanelBtn.UseVisualStyleBackColor = true;
-            this.mfdsPanelBtn.Click += new System.EventHandler(this.mfdConfigBtn_Click);
+            this.mfdsPanelBtn.Click += new System.EventHandler(this.mfdsPanelBtn_Click);
             // 
             // applyDTCBtn
             // 
@@ -433,7 +433,7 @@ namespace TalsaVo.Src
             // fileTransferTab
             // 
             this.fileTransferTab.Controls.Add(this.fileTransfertUC);
-            this.fileTransferTab.Controls.Add(this.filesTranfertTabs);
+            this.fileTransferTab.Controls.Add(this.filesTransfertTabs);
             this.fileTransferTab.Location = new System.Drawing.Point(4, 22);
             this.fileTransferTab.Name = "fileTransferTab";
             this.fileTransferTab.Padding = new System.Windows.Forms.Padding(3);
@@ -442,17 +442,17 @@ namespace TalsaVo.Src
             this.fileTransferTab.Text = "File Transfer";
             this.fileTransferTab.UseVisualStyleBackColor = true;
             // 
-            // filesTranfertTabs
+            // filesTransfertTabs
             // 
-            this.filesTranfertTabs.Controls.Add(this.iniPage);
-            this.filesTranfertTabs.Controls.Add(this.tacPage);
-            this.filesTranfertTabs.Controls.Add(this.dtcPage);
-            this.filesTranfertTabs.Location = new System.Drawing.Point(5, 6);
-            this.filesTranfertTabs.Name = "filesTranfertTabs";
-            this.filesTranfertTabs.SelectedIndex = 0;
-            this.filesTranfertTabs.Size = new System.Drawing.Size(778, 23);
-            this.filesTranfertTabs.TabIndex = 53;
-            this.filesTranfertTabs.SelectedIndexChanged += new System.EventHandler(this.filesTranfertTabControl_SelectedIndexChanged);
+            this.filesTransfertTabs.Controls.Add(this.iniPage);
+            this.filesTransfertTabs.Controls.Add(this.tacPage);
+            this.filesTransfertTabs.Controls.Add(this.dtcPage);
+            this.filesTransfertTabs.Location = new System.Drawing.Point(5, 6);
+            this.filesTransfertTabs.Name = "filesTransfertTabs";
+            this.filesTransfertTabs.SelectedIndex = 0;
+            this.filesTransfertTabs.Size = new System.Drawing.Size(778, 23);
+            this.filesTransfertTabs.TabIndex = 53;
+            this.filesTransfertTabs.SelectedIndexChanged += new System.EventHandler(this.filesTransfertTabs_SelectedIndexChanged);
             // 
             // iniPage
             // 
@@ -486,7 +486,7 @@ namespace TalsaVo.Src
             // launcherAreaTab
             // 
             this.launcherAreaTab.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.launcherAreaTab.Controls.Add(this.button1);
+            this.launcherAreaTab.Controls.Add(this.tsSettingsBtn);
             this.launcherAreaTab.Controls.Add(this.doNotCloseChkBox);
             this.launcherAreaTab.Controls.Add(this.versionGrpBox);
             this.launcherAreaTab.Controls.Add(this.ivcUC);
@@ -508,15 +508,15 @@ namespace TalsaVo.Src
             this.launcherAreaTab.Text = "Launcher Area";
             this.launcherAreaTab.UseVisualStyleBackColor = true;
             // 
-            // button1
+            // tsSettingsBtn
             // 
-            this.button1.Location = new System.Drawing.Point(577, 397);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(100, 31);
-            this.button1.TabIndex = 71;
-            this.button1.Text = "TS Settings";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.tsSettingsBtn.Location = new System.Drawing.Point(577, 397);
+            this.tsSettingsBtn.Name = "tsSettingsBtn";
+            this.tsSettingsBtn.Size = new System.Drawing.Size(100, 31);
+            this.tsSettingsBtn.TabIndex = 71;
+            this.tsSettingsBtn.Text = "TS Settings";
+            this.tsSettingsBtn.UseVisualStyleBackColor = true;
+            this.tsSettingsBtn.Click += new System.EventHandler(this.tsSettingsBtn_Click);
             // 
             // doNotCloseChkBox
             // 
@@ -582,7 +582,7 @@ namespace TalsaVo.Src
             this.browseBtn.TabIndex = 2;
             this.browseBtn.Text = "Browse...";
             this.browseBtn.UseVisualStyleBackColor = true;
-            this.browseBtn.Click += new System.EventHandler(this.browsBtn_Click);
+            this.browseBtn.Click += new System.EventHandler(this.browseBtn_Click);
             // 
             // falconDirTxtBox
             // 
@@ -620,7 +620,7 @@ namespace TalsaVo.Src
             this.configEditorBtn.TabIndex = 12;
             this.configEditorBtn.Text = "Config Editor";
             this.configEditorBtn.UseVisualStyleBackColor = true;
-            this.configEditorBtn.Click += new System.EventHandler(this.configEditBtn_Click);
+            this.configEditorBtn.Click += new System.EventHandler(this.configEditorBtn_Click);
             // 
             // applyBtn
             // 
@@ -631,7 +631,7 @@ namespace TalsaVo.Src
             this.applyBtn.TabIndex = 10;
             this.applyBtn.Text = "Apply";
             this.applyBtn.UseVisualStyleBackColor = true;
-            this.applyBtn.Click += new System.EventHandler(this.btnApply_Click);
+            this.applyBtn.Click += new System.EventHandler(this.applyBtn_Click);
             // 
             // launchOFBtn
             // 
@@ -805,7 +805,7 @@ namespace TalsaVo.Src
             this.avionicModeGrpBox.PerformLayout();
             this.commsEWSPnl.ResumeLayout(false);
             this.fileTransferTab.ResumeLayout(false);
-            this.filesTranfertTabs.ResumeLayout(false);
+            this.filesTransfertTabs.ResumeLayout(false);
             this.launcherAreaTab.ResumeLayout(false);
             this.launcherAreaTab.PerformLayout();
             this.versionGrpBox.ResumeLayout(false);
@@ -824,10 +824,10 @@ namespace TalsaVo.Src
 
         public System.Windows.Forms.FolderBrowserDialog folderBrowserDialog1;
         private System.Windows.Forms.MenuStrip menuStrip1;
-        private System.Windows.Forms.ToolStripMenuItem optionsToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem configureToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem optionsToolStripMenuItem1;
-        private System.Windows.Forms.ToolStripMenuItem steeingsToolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem fileToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem quitToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem editToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem settingsToolStripMenuItem;
         private System.Windows.Forms.TabPage dtcTab;
         private System.Windows.Forms.SplitContainer splitContainer1;
         private System.Windows.Forms.Panel panel1;
@@ -880,10 +880,10 @@ namespace TalsaVo.Src
         private System.Windows.Forms.ToolStripMenuItem toolsToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem voiceSetupToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem voiceServerToolStripMenuItem;
-        public System.Windows.Forms.Button button1;
+        public System.Windows.Forms.Button tsSettingsBtn;
         private System.Windows.Forms.ToolStripMenuItem configEditorToolStripMenuItem;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
-        public System.Windows.Forms.TabControl filesTranfertTabs;
+        public System.Windows.Forms.TabControl filesTransfertTabs;
         private System.Windows.Forms.TabPage iniPage;
         private System.Windows.Forms.TabPage tacPage;
         private System.Windows.Forms.TabPage dtcPage;

@@ -81,8 +81,7 @@ namespace TalsaVo.Src
 
         private String getArgs()
         {
-            string args = ipPersoUC.ParamIP + paramMpUC.getArgs();
-            return args;
+            return ipPersoUC.ParamIP + paramMpUC.getArgs();
         }
 
         private void displayArgs()
@@ -156,13 +155,13 @@ namespace TalsaVo.Src
 
                 // Index 2 is dtcPage. DTC files download beside the pilot ini, and the other tabs
                 // download into the theater's campaign directory.
-                if (filesTranfertTabs.SelectedIndex == 2)
+                if (filesTransfertTabs.SelectedIndex == 2)
                 {
-                    fileTransfertUC.DirectoyFilesToDownload = Path.GetDirectoryName(Datas.Instance.PilotIniPath);
+                    fileTransfertUC.DirectoryFilesToDownload = Path.GetDirectoryName(Datas.Instance.PilotIniPath);
                 }
                 else
                 {
-                    fileTransfertUC.DirectoyFilesToDownload = Path.Combine(Falcon.Instance.FalconDir, Theaters.Instance.CampaignDir);
+                    fileTransfertUC.DirectoryFilesToDownload = Path.Combine(Falcon.Instance.FalconDir, Theaters.Instance.CampaignDir);
                 }
 
                 CfgFile.Instance.WriteCfgFile();
@@ -369,11 +368,11 @@ namespace TalsaVo.Src
 
             if (Settings_Launcher.Settings.Instance.TS.Close)
             {
-                button1.BackColor = Color.Red;
+                tsSettingsBtn.BackColor = Color.Red;
             }
             else
             {
-                button1.BackColor = Color.Empty;
+                tsSettingsBtn.BackColor = Color.Empty;
             }
 
             // Checked once at startup. With no connection, the update check and the news from the
@@ -443,7 +442,7 @@ namespace TalsaVo.Src
         }
 
 
-        public void btnApply_Click(object sender, EventArgs e)
+        public void applyBtn_Click(object sender, EventArgs e)
         {
             applySettings(true);
         }
@@ -476,7 +475,7 @@ namespace TalsaVo.Src
                 dir = selectedFTP.DtcFilesDir;
             }
 
-            fileTransfertUC.DirectoyFilesToUpload = dir;
+            fileTransfertUC.DirectoryFilesToUpload = dir;
 
             // In server mode, the saved state is published to connected players so they can
             // auto-configure. The string is built after saveData, so it matches what was written.
@@ -577,7 +576,7 @@ namespace TalsaVo.Src
             }
         }
 
-        public void browsBtn_Click(object sender, EventArgs e)
+        public void browseBtn_Click(object sender, EventArgs e)
         {
             folderBrowserDialog1.SelectedPath = Falcon.Instance.FalconDir;
             DialogResult result = folderBrowserDialog1.ShowDialog();
@@ -600,7 +599,7 @@ namespace TalsaVo.Src
                             {
                                 // Called with nulls to rebuild the transfer paths for the new
                                 // directory and its theaters, as if the tab had changed.
-                                filesTranfertTabControl_SelectedIndexChanged(null, null);
+                                filesTransfertTabs_SelectedIndexChanged(null, null);
 
                                 //On se positionne sur la 1ère theatre
                                 if (theaterUC.ListTheaterComboBox.Items.Count > 0) 
@@ -639,7 +638,7 @@ namespace TalsaVo.Src
             }
         }
 
-        public void configEditBtn_Click(object sender, EventArgs e)
+        public void configEditorBtn_Click(object sender, EventArgs e)
         {
             Environnement.startProcess(Path.Combine(Falcon.Instance.FalconDir, "F4-BMS config editor.exe"));
         }
@@ -650,7 +649,7 @@ namespace TalsaVo.Src
         }
 
 
-        private void filesTranfertTabControl_SelectedIndexChanged(object sender, EventArgs e)
+        private void filesTransfertTabs_SelectedIndexChanged(object sender, EventArgs e)
         {
             // With no FTP profile matching the saved name, an empty profile stands in, so the
             // paths below are built from its default values.
@@ -662,7 +661,7 @@ namespace TalsaVo.Src
 
             // Pages are matched by Name, not by index, so reordering the tabs does not change
             // which branch runs.
-            String currentPageName = this.filesTranfertTabs.TabPages[filesTranfertTabs.SelectedIndex].Name;
+            String currentPageName = this.filesTransfertTabs.TabPages[filesTransfertTabs.SelectedIndex].Name;
 
             if (currentPageName == this.iniPage.Name)
             {
@@ -670,10 +669,9 @@ namespace TalsaVo.Src
                 fileTransfertUC.Extension = ".ini";
                 fileTransfertUC.TypeFile = FileTransfertUC.FileType.INI_MISSION;
 
-                String dir = Path.Combine( selectedFTP.IniMissionDir, Theaters.Instance.CampaignDir);
-                fileTransfertUC.DirectoyFilesToUpload = dir;
+                fileTransfertUC.DirectoryFilesToUpload = Path.Combine(selectedFTP.IniMissionDir, Theaters.Instance.CampaignDir);
 
-                fileTransfertUC.DirectoyFilesToDownload = Path.Combine(Falcon.Instance.FalconDir, Theaters.Instance.CampaignDir);
+                fileTransfertUC.DirectoryFilesToDownload = Path.Combine(Falcon.Instance.FalconDir, Theaters.Instance.CampaignDir);
                 fileTransfertUC.FileToUploadGrpBoxText = "Upload an Ini Mission File";
                 fileTransfertUC.FileToUploadLblText = "Ini Mission File to Upload :";
                 fileTransfertUC.AvailableFilesGrpBoxText = "Ini Mission Files Availables";
@@ -685,10 +683,9 @@ namespace TalsaVo.Src
                 fileTransfertUC.Extension = ".tac";
                 fileTransfertUC.TypeFile = FileTransfertUC.FileType.TAC_MISSION;
 
-                String dir = Path.Combine(selectedFTP.TacMissionDir, Theaters.Instance.CampaignDir);
-                fileTransfertUC.DirectoyFilesToUpload = dir;
+                fileTransfertUC.DirectoryFilesToUpload = Path.Combine(selectedFTP.TacMissionDir, Theaters.Instance.CampaignDir);
 
-                fileTransfertUC.DirectoyFilesToDownload = Path.Combine(Falcon.Instance.FalconDir, Theaters.Instance.CampaignDir);
+                fileTransfertUC.DirectoryFilesToDownload = Path.Combine(Falcon.Instance.FalconDir, Theaters.Instance.CampaignDir);
                 fileTransfertUC.FileToUploadGrpBoxText = "Upload a Tac Mission File";
                 fileTransfertUC.FileToUploadLblText = "Tac Mission File to Upload :";
                 fileTransfertUC.AvailableFilesGrpBoxText = "Tac Mission Files Availables";
@@ -700,9 +697,9 @@ namespace TalsaVo.Src
                 fileTransfertUC.Extension = ".ini";
                 fileTransfertUC.TypeFile = FileTransfertUC.FileType.DTC_FILE;
 
-                fileTransfertUC.DirectoyFilesToUpload = selectedFTP.DtcFilesDir;
+                fileTransfertUC.DirectoryFilesToUpload = selectedFTP.DtcFilesDir;
 
-                fileTransfertUC.DirectoyFilesToDownload = Path.GetDirectoryName(Datas.Instance.PilotIniPath);
+                fileTransfertUC.DirectoryFilesToDownload = Path.GetDirectoryName(Datas.Instance.PilotIniPath);
                 fileTransfertUC.FileToUploadGrpBoxText = "Upload a DTC File";
                 fileTransfertUC.FileToUploadLblText = "DTC File to Upload :";
                 fileTransfertUC.AvailableFilesGrpBoxText = "DTC Files Availables";
@@ -751,7 +748,7 @@ namespace TalsaVo.Src
                 m_mfdsInit.changeAvioMode(AvioModes.MRM);
         }
 
-        private void commsEWSConfigBtn_Click(object sender, EventArgs e)
+        private void commsEwsPanelBtn_Click(object sender, EventArgs e)
         {
             mfdPanel.Visible = false;
 
@@ -761,7 +758,7 @@ namespace TalsaVo.Src
             avionicModeGrpBox.Visible = false;
         }
 
-        private void mfdConfigBtn_Click(object sender, EventArgs e)
+        private void mfdsPanelBtn_Click(object sender, EventArgs e)
         {
             commsEWSPnl.Visible = false;
 
@@ -787,12 +784,12 @@ namespace TalsaVo.Src
             fileTransfertUC.resetData();
         }
 
-        private void configureToolStripMenuItem_Click(object sender, EventArgs e)
+        private void quitToolStripMenuItem_Click(object sender, EventArgs e)
         {
             Application.Exit();
         }
 
-        private void settingsToolStripMenuItem1_Click(object sender, EventArgs e)
+        private void settingsToolStripMenuItem_Click(object sender, EventArgs e)
         {
             SettingsDsg settingsDsg = new SettingsDsg(this);
             settingsDsg.loadData();
@@ -801,7 +798,7 @@ namespace TalsaVo.Src
             {
                 // Settings may have changed the FTP profile or devices, so transfer paths and
                 // device status are rebuilt unless the dialog was cancelled.
-                filesTranfertTabControl_SelectedIndexChanged(null, null);
+                filesTransfertTabs_SelectedIndexChanged(null, null);
                 infoPeriphsUC.reloadData();
             }
         }
@@ -825,11 +822,11 @@ namespace TalsaVo.Src
         #region TeamSpeak2
 
 
-        private void button1_Click(object sender, EventArgs e)
+        private void tsSettingsBtn_Click(object sender, EventArgs e)
         {
             Button button = (Button)sender;
-            TSSettingsDsg m_TSSettingDsg = new TSSettingsDsg();
-            DialogResult result = m_TSSettingDsg.ShowDialog();
+            TSSettingsDsg tsSettingsDsg = new TSSettingsDsg();
+            DialogResult result = tsSettingsDsg.ShowDialog();
             if (result == DialogResult.OK)
             {
                 // Written only on OK. The button turns red whenever TeamSpeak is set to close at

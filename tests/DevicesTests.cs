@@ -154,7 +154,7 @@ namespace TalsaVo.Tests
                     Dialogs.findButton(form, dialogs.Answer).PerformClick();
                     return true;
                 };
-                Button tsButton = Ui.field<Button>(dsg, "button1");
+                Button tsButton = Ui.field<Button>(dsg, "tsSettingsBtn");
                 dialogs.Answer = "Cancel";
                 tsButton.PerformClick();
                 Assert.False(Settings.Instance.TS.Close);

@@ -22,8 +22,8 @@ namespace TalsaVo.Tests
         private static FileTransfertUC tab(LauncherDsg dsg, int page)
         {
             Ui.field<TabControl>(dsg, "launcherTabs").SelectedIndex = 1;
-            Ui.field<TabControl>(dsg, "filesTranfertTabs").SelectedIndex = page;
-            Ui.call(dsg, "filesTranfertTabControl_SelectedIndexChanged", null, null);
+            Ui.field<TabControl>(dsg, "filesTransfertTabs").SelectedIndex = page;
+            Ui.call(dsg, "filesTransfertTabs_SelectedIndexChanged", null, null);
             return Ui.field<FileTransfertUC>(dsg, "fileTransfertUC");
         }
 

@@ -31,7 +31,7 @@ namespace TalsaVo.Tests
         {
             LauncherDsg dsg = LauncherAreaTests.open();
             Ui.field<TabControl>(dsg, "launcherTabs").SelectedIndex = 2;
-            Ui.call(dsg, "mfdConfigBtn_Click", null, null);
+            Ui.call(dsg, "mfdsPanelBtn_Click", null, null);
             Ui.waitFor(() => labels(dsg.mfdUC2) == secondMfd);
             return dsg;
         }

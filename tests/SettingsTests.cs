@@ -55,7 +55,7 @@ namespace TalsaVo.Tests
                 Dialogs.findButton(form, answer).PerformClick();
                 return true;
             };
-            Ui.call(dsg, "settingsToolStripMenuItem1_Click", null, null);
+            Ui.call(dsg, "settingsToolStripMenuItem_Click", null, null);
             dialogs.Handler = null;
             Assert.False(dialogs.All.Contains("handler failed"), dialogs.All);
         }

@@ -339,7 +339,7 @@ namespace TalsaVo.Src.UC.FileTransfertUC
 			}
 		}
 
-		public String DirectoyFilesToDownload
+		public String DirectoryFilesToDownload
 		{
 			set
 			{
@@ -388,7 +388,7 @@ namespace TalsaVo.Src.UC.FileTransfertUC
 			}
 		}
 
-		public String DirectoyFilesToUpload
+		public String DirectoryFilesToUpload
 		{
 			set
 			{
@@ -684,8 +684,8 @@ namespace TalsaVo.Src.UC.FileTransfertUC
 			// The remote upload folder and the local download folder both end in the campaign
 			// directory, so both sides stay paired per theater.
 			var remote = Path.Combine(map.IniMissionDir, Theaters.Instance.CampaignDir);
-			DirectoyFilesToUpload = remote;
-			DirectoyFilesToDownload = Path.Combine(Falcon.Instance.FalconDir, Theaters.Instance.CampaignDir);
+			DirectoryFilesToUpload = remote;
+			DirectoryFilesToDownload = Path.Combine(Falcon.Instance.FalconDir, Theaters.Instance.CampaignDir);
 			MustWriteInLocalFile = false;
 		}
 
