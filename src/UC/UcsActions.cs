@@ -16,55 +16,55 @@ namespace TalsaVo.Src.UC
             get { return mySelf; }
         }
 
-        public Boolean loadData(params List<ILoadSave>[] list)
+        public Boolean loadData(params List<ILoadSave>[] lists)
         {
             Boolean ret = true;
-            for (int j = 0; j < list.Length; j++)
+            for (int j = 0; j < lists.Length; j++)
             {
-                for (int i = 0; i < list[j].Count; i++)
+                for (int i = 0; i < lists[j].Count; i++)
                 {
                     // The non-short-circuit &= means every panel still runs after one fails, and
                     // the result is false if any failed.
-                    ret &= list[j][i].loadData();
+                    ret &= lists[j][i].loadData();
                 }
             }
             return ret;
         }
 
-        public Boolean saveData(params List<ILoadSave>[] list)
+        public Boolean saveData(params List<ILoadSave>[] lists)
         {
             Boolean ret = true;
-            for (int j = 0; j < list.Length; j++)
+            for (int j = 0; j < lists.Length; j++)
             {
-                for (int i = 0; i < list[j].Count; i++)
+                for (int i = 0; i < lists[j].Count; i++)
                 {
                     // Every panel is saved even after a failure, so a partial save can leave some
                     // files written and others not.
-                    ret &= list[j][i].saveData();
+                    ret &= lists[j][i].saveData();
                 }
             }
             return ret;
         }
 
-        public void resetData(params List<ILoadSave>[] list)
+        public void resetData(params List<ILoadSave>[] lists)
         {
-            for (int j = 0; j < list.Length; j++)
+            for (int j = 0; j < lists.Length; j++)
             {
-                for (int i = 0; i < list[j].Count; i++)
+                for (int i = 0; i < lists[j].Count; i++)
                 {
-                    list[j][i].resetData();
+                    lists[j][i].resetData();
                 }
             }
         }
 
-        public Boolean reloadData(params List<ILoadSave>[] list)
+        public Boolean reloadData(params List<ILoadSave>[] lists)
         {
             Boolean ret = true;
-            for (int j = 0; j < list.Length; j++)
+            for (int j = 0; j < lists.Length; j++)
             {
-                for (int i = 0; i < list[j].Count; i++)
+                for (int i = 0; i < lists[j].Count; i++)
                 {
-                    ret &= list[j][i].reloadData();
+                    ret &= lists[j][i].reloadData();
                 }
             }
             return ret;

@@ -113,7 +113,7 @@ namespace TalsaVo.Src.UC.ConfigUC
             this.browse1Btn.TabIndex = 2;
             this.browse1Btn.Text = "Browse...";
             this.browse1Btn.UseVisualStyleBackColor = true;
-            this.browse1Btn.Click += new System.EventHandler(this.browseBtn_Click);
+            this.browse1Btn.Click += new System.EventHandler(this.browse1Btn_Click);
             // 
             // profil2TxtBox
             // 

@@ -17,9 +17,7 @@ namespace TalsaVo.Src.UC.ConfigUC
         /// </summary>
         private void cougarChkBox_CheckedChanged(object sender, EventArgs e)
         {
-            bool status = cougarChkBox.Checked;
-
-            profilsGrpBox.Enabled = status;
+            profilsGrpBox.Enabled = cougarChkBox.Checked;
         }
 
         private void DeviceToLaunch_Load(object sender, EventArgs e)
@@ -31,7 +29,7 @@ namespace TalsaVo.Src.UC.ConfigUC
             openFileDialog1.Title = "HOTAS Cougar joystick file...";
         }
 
-        private void browseBtn_Click(object sender, EventArgs e)
+        private void browse1Btn_Click(object sender, EventArgs e)
         {
             // Seeding FileName with the current text reopens the dialog on the stored profile; an
             // empty box leaves no preselected file.

@@ -18,17 +18,17 @@ namespace TalsaVo.Src.UC.ConfigUC
 
             // Measure the spacing before moving anything. Add takes Delete's place, Delete moves
             // down by one spacing, and Browse takes Add's old spot.
-            int sX = addBtn.Left;
-            int sY = addBtn.Top;
-            int y = delBtn.Top - addBtn.Top;
+            int addLeft = addBtn.Left;
+            int addTop = addBtn.Top;
+            int spacing = delBtn.Top - addBtn.Top;
 
             addBtn.Location = delBtn.Location;
-            delBtn.Top += y;
+            delBtn.Top += spacing;
 
             browseBtn = new Button();
             browseBtn.Text = "Browse...";
             browseBtn.Size = addBtn.Size;
-            browseBtn.Location = new System.Drawing.Point(sX, sY);
+            browseBtn.Location = new System.Drawing.Point(addLeft, addTop);
             browseBtn.Anchor = addBtn.Anchor;
             browseBtn.Click += new System.EventHandler(this.browseBtn_Click);
             browseBtn.TabIndex = 2;

@@ -113,7 +113,7 @@ namespace TalsaVo.Src.UC.LauncherUC
             this.ipHostCommsCBox.Size = new System.Drawing.Size(345, 21);
             this.ipHostCommsCBox.TabIndex = 0;
             this.ipHostCommsCBox.Text = "0.0.0.0";
-            this.ipHostCommsCBox.Leave += new System.EventHandler(this.ipHostCommsTxtBox_Leave);
+            this.ipHostCommsCBox.Leave += new System.EventHandler(this.ipHostCommsCBox_Leave);
             // 
             // ivcChkBox
             // 
@@ -124,7 +124,7 @@ namespace TalsaVo.Src.UC.LauncherUC
             this.ivcChkBox.TabIndex = 0;
             this.ivcChkBox.Text = "Enabled IVC";
             this.ivcChkBox.UseVisualStyleBackColor = true;
-            this.ivcChkBox.CheckedChanged += new System.EventHandler(this.voiceChkBox_CheckedChanged);
+            this.ivcChkBox.CheckedChanged += new System.EventHandler(this.ivcChkBox_CheckedChanged);
             // 
             // teamGrpBox
             // 

@@ -76,24 +76,24 @@ namespace TalsaVo.Src.UC.LauncherUC
         /// The address box stays disabled in server mode even when voice chat is on, because the
         /// server needs no remote host.
         /// </summary>
-        private void voiceChkBox_CheckedChanged(object sender, EventArgs e)
+        private void ivcChkBox_CheckedChanged(object sender, EventArgs e)
         {
-            bool myChecked = ((CheckBox)sender).Checked;
-            this.serverRdBtn.Enabled = myChecked;
-            this.clientRdBtn.Enabled = myChecked;
-            this.teamGrpBox.Enabled = myChecked;
-            this.commsQualityGrpBox.Enabled = myChecked;
+            bool ivcEnabled = ((CheckBox)sender).Checked;
+            this.serverRdBtn.Enabled = ivcEnabled;
+            this.clientRdBtn.Enabled = ivcEnabled;
+            this.teamGrpBox.Enabled = ivcEnabled;
+            this.commsQualityGrpBox.Enabled = ivcEnabled;
             if(this.serverRdBtn.Checked)
             {
                 this.ivcServerAdressGrpBox.Enabled = false;
             }
             else
             {
-                this.ivcServerAdressGrpBox.Enabled = myChecked;
+                this.ivcServerAdressGrpBox.Enabled = ivcEnabled;
             }
         }
 
-        private void ipHostCommsTxtBox_Leave(object sender, EventArgs e)
+        private void ipHostCommsCBox_Leave(object sender, EventArgs e)
         {
             this.ipHostCommsCBox.Text = ipHostCommsCBox.Text.Trim();
             if(this.ipHostCommsCBox.Text.Equals(""))
@@ -104,9 +104,9 @@ namespace TalsaVo.Src.UC.LauncherUC
 
         private void serverRdBtn_CheckedChanged(object sender, EventArgs e)
         {
-            Boolean myChecked = ((RadioButton)sender).Checked;
-            this.ivcServerAdressGrpBox.Enabled = !myChecked;
-            if(myChecked)
+            Boolean serverMode = ((RadioButton)sender).Checked;
+            this.ivcServerAdressGrpBox.Enabled = !serverMode;
+            if(serverMode)
             {
                 this.ipHostCommsCBox.Text = "0.0.0.0";
             }
@@ -115,10 +115,9 @@ namespace TalsaVo.Src.UC.LauncherUC
         public Boolean loadData()
         {
             this.updateHostsIvcBox();
-            string tmp = cfgFile.getValue("g_svoicehostip");
             // The config keeps the address in double quotes; they are stripped for display and put
             // back in saveData.
-            this.ipHostCommsCBox.Text = tmp.Replace("\"", "");
+            this.ipHostCommsCBox.Text = cfgFile.getValue("g_svoicehostip").Replace("\"", "");
             this.ivcChkBox.Checked = cfgFile.getValue("g_bVoiceCom").Equals("1");
             this.lowfiRdBtn.Checked = cfgFile.getValue("g_bLowBwVoice").Equals("1");
             // Blue only when the stored frequency equals TeamFreq1; any other value, or a missing

@@ -25,10 +25,10 @@ namespace TalsaVo.Src.UC.LauncherUC
         private void InitializeComponent()
         {
             this.mpParamsGrpBox = new System.Windows.Forms.GroupBox();
-            this.radioButton2 = new System.Windows.Forms.RadioButton();
+            this.clientRdBtn = new System.Windows.Forms.RadioButton();
             this.serverRdBtn = new System.Windows.Forms.RadioButton();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
-            this.label1 = new System.Windows.Forms.Label();
+            this.bwClientLbl = new System.Windows.Forms.Label();
             this.autoConfBtn = new System.Windows.Forms.Button();
             this.bwClientTxtBox = new System.Windows.Forms.TextBox();
             this.ipHostGameCBox = new System.Windows.Forms.ComboBox();
@@ -44,7 +44,7 @@ namespace TalsaVo.Src.UC.LauncherUC
             // 
             // mpParamsGrpBox
             // 
-            this.mpParamsGrpBox.Controls.Add(this.radioButton2);
+            this.mpParamsGrpBox.Controls.Add(this.clientRdBtn);
             this.mpParamsGrpBox.Controls.Add(this.serverRdBtn);
             this.mpParamsGrpBox.Controls.Add(this.groupBox1);
             this.mpParamsGrpBox.Controls.Add(this.ipHostGameCBox);
@@ -63,17 +63,17 @@ namespace TalsaVo.Src.UC.LauncherUC
             this.mpParamsGrpBox.TabStop = false;
             this.mpParamsGrpBox.Text = "MP Parameters";
             // 
-            // radioButton2
+            // clientRdBtn
             // 
-            this.radioButton2.AutoSize = true;
-            this.radioButton2.Checked = true;
-            this.radioButton2.Location = new System.Drawing.Point(101, 19);
-            this.radioButton2.Name = "radioButton2";
-            this.radioButton2.Size = new System.Drawing.Size(51, 17);
-            this.radioButton2.TabIndex = 49;
-            this.radioButton2.TabStop = true;
-            this.radioButton2.Text = "Client";
-            this.radioButton2.UseVisualStyleBackColor = true;
+            this.clientRdBtn.AutoSize = true;
+            this.clientRdBtn.Checked = true;
+            this.clientRdBtn.Location = new System.Drawing.Point(101, 19);
+            this.clientRdBtn.Name = "clientRdBtn";
+            this.clientRdBtn.Size = new System.Drawing.Size(51, 17);
+            this.clientRdBtn.TabIndex = 49;
+            this.clientRdBtn.TabStop = true;
+            this.clientRdBtn.Text = "Client";
+            this.clientRdBtn.UseVisualStyleBackColor = true;
             // 
             // serverRdBtn
             // 
@@ -88,7 +88,7 @@ namespace TalsaVo.Src.UC.LauncherUC
             // 
             // groupBox1
             // 
-            this.groupBox1.Controls.Add(this.label1);
+            this.groupBox1.Controls.Add(this.bwClientLbl);
             this.groupBox1.Controls.Add(this.autoConfBtn);
             this.groupBox1.Controls.Add(this.bwClientTxtBox);
             this.groupBox1.Location = new System.Drawing.Point(17, 83);
@@ -98,15 +98,15 @@ namespace TalsaVo.Src.UC.LauncherUC
             this.groupBox1.TabStop = false;
             this.groupBox1.Text = "Configuration";
             // 
-            // label1
+            // bwClientLbl
             // 
-            this.label1.AutoSize = true;
-            this.label1.Location = new System.Drawing.Point(10, 18);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(93, 13);
-            this.label1.TabIndex = 45;
-            this.label1.Text = "Client's Bandwith :";
-            this.label1.Visible = false;
+            this.bwClientLbl.AutoSize = true;
+            this.bwClientLbl.Location = new System.Drawing.Point(10, 18);
+            this.bwClientLbl.Name = "bwClientLbl";
+            this.bwClientLbl.Size = new System.Drawing.Size(93, 13);
+            this.bwClientLbl.TabIndex = 45;
+            this.bwClientLbl.Text = "Client's Bandwith :";
+            this.bwClientLbl.Visible = false;
             // 
             // autoConfBtn
             // 
@@ -139,7 +139,7 @@ namespace TalsaVo.Src.UC.LauncherUC
             this.ipHostGameCBox.Size = new System.Drawing.Size(159, 21);
             this.ipHostGameCBox.TabIndex = 0;
             this.ipHostGameCBox.Text = "0.0.0.0";
-            this.ipHostGameCBox.Leave += new System.EventHandler(this.ipHostGameTxtBox_Leave);
+            this.ipHostGameCBox.Leave += new System.EventHandler(this.ipHostGameCBox_Leave);
             // 
             // hiresChkBox
             // 
@@ -160,7 +160,7 @@ namespace TalsaVo.Src.UC.LauncherUC
             this.otherParamsChkBox.TabIndex = 4;
             this.otherParamsChkBox.Text = "Other Parameters";
             this.otherParamsChkBox.UseVisualStyleBackColor = true;
-            this.otherParamsChkBox.CheckedChanged += new System.EventHandler(this.paramChkBox_CheckedChanged);
+            this.otherParamsChkBox.CheckedChanged += new System.EventHandler(this.otherParamsChkBox_CheckedChanged);
             // 
             // bwChkBox
             // 
@@ -224,10 +224,10 @@ namespace TalsaVo.Src.UC.LauncherUC
 
         private System.Windows.Forms.GroupBox mpParamsGrpBox;
         private System.Windows.Forms.Label hostIpLbl;
-        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label bwClientLbl;
         private System.Windows.Forms.Button autoConfBtn;
         private System.Windows.Forms.GroupBox groupBox1;
-        private System.Windows.Forms.RadioButton radioButton2;
+        private System.Windows.Forms.RadioButton clientRdBtn;
         private System.Windows.Forms.RadioButton serverRdBtn;
         private System.Windows.Forms.CheckBox hiresChkBox;
         private System.Windows.Forms.CheckBox otherParamsChkBox;

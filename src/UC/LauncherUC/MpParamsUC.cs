@@ -94,7 +94,7 @@ namespace TalsaVo.Src.UC.LauncherUC
         {
             this.bwTxtBox.Enabled = this.bwChkBox.Checked;
         }
-        private void paramChkBox_CheckedChanged(object sender, EventArgs e)
+        private void otherParamsChkBox_CheckedChanged(object sender, EventArgs e)
         {
             this.paramTxtBox.Enabled = this.otherParamsChkBox.Checked;
         }
@@ -115,7 +115,7 @@ namespace TalsaVo.Src.UC.LauncherUC
                 this.bwTxtBox.Text = "256";
             }
         }
-        private void ipHostGameTxtBox_Leave(object sender, EventArgs e)
+        private void ipHostGameCBox_Leave(object sender, EventArgs e)
         {
             this.ipHostGameCBox.Text = this.ipHostGameCBox.Text.Trim();
             if (this.ipHostGameCBox.Text.Equals(""))
@@ -129,7 +129,7 @@ namespace TalsaVo.Src.UC.LauncherUC
             // handler, so sender is always serverRdBtn.
             bool serverMode = ((RadioButton)sender).Checked;
 
-            this.label1.Visible = serverMode;
+            this.bwClientLbl.Visible = serverMode;
             this.bwClientTxtBox.Visible = serverMode;
             this.autoConfBtn.Visible = !serverMode;
             this.hostIpLbl.Enabled = !serverMode;
@@ -155,16 +155,16 @@ namespace TalsaVo.Src.UC.LauncherUC
             // here.
             this.saveData();
 
-            string host_ip = IniFile.getValue("Contact 1", "IPaddress", this.phoneBknPath);
+            string hostIp = IniFile.getValue("Contact 1", "IPaddress", this.phoneBknPath);
 
             // Local and unset addresses are skipped, because there is no remote host to fetch the
             // configuration from.
-            if (host_ip != "0.0.0.0" && host_ip != "127.0.0.1")
+            if (hostIp != "0.0.0.0" && hostIp != "127.0.0.1")
             {
                 try
                 {
                     ((Button)sender).Enabled = false;
-                    MyTcpClient client = new MyTcpClient(host_ip);
+                    MyTcpClient client = new MyTcpClient(hostIp);
                     if (client.connect())
                     {
                         string datasForAutoConf;

@@ -52,14 +52,14 @@ namespace TalsaVo.Src.UC.LauncherUC
 				ui_listTheaterComboBox.Text = Theaters.Instance.CurrentTheater.Name;
 			}
 
-			List<string> list = Theaters.Instance.SortedTheatersNameList;
-			for (int i = 0; i < list.Count; i++)
+			List<string> theaterNames = Theaters.Instance.SortedTheatersNameList;
+			for (int i = 0; i < theaterNames.Count; i++)
 			{
-				Theater t = Theaters.Instance.getTheaterFromName(list[i]);
+				Theater theater = Theaters.Instance.getTheaterFromName(theaterNames[i]);
 				// Names that resolve to nothing or to an empty name are left out of the list.
-				if (t != null && !t.Name.Equals(""))
+				if (theater != null && !theater.Name.Equals(""))
 				{
-					ui_listTheaterComboBox.Items.Add(t);
+					ui_listTheaterComboBox.Items.Add(theater);
 				}
 			}
 			return true;
