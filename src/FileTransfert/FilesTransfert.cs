@@ -32,8 +32,8 @@ namespace TalsaVo.Src.FileTransfert
 
         public string[] getListOfFile()
         {
-            string remoteFile = HttpAddress + remoteDirectory;
-            string[] lines = Util.getPageContent(remoteFile, false);
+            string remoteDirUrl = HttpAddress + remoteDirectory;
+            string[] lines = Util.getPageContent(remoteDirUrl, false);
             if (lines == null) { return lines; }
 
             Regex rgx = new Regex(@"^((<IMG)|(<img)).+((" + extension.ToLower().Replace(".", "\\.") + ")|(" + extension.ToUpper().Replace(".", "\\.") + ")).+\\d\\d:\\d\\d.+k\\s*$");
@@ -140,10 +140,10 @@ namespace TalsaVo.Src.FileTransfert
 
             
             int nbRows = grid.Rows.Count;
-            bool end = true;
-            while (end)
+            bool swapped = true;
+            while (swapped)
             {
-                end = false;
+                swapped = false;
                 // trie par ordre croissant ou décroissant!
                 for (int i = 0; i < nbRows - 1; i++)
                 {
@@ -160,12 +160,12 @@ namespace TalsaVo.Src.FileTransfert
                         if ((comparaison > 0) || (comparaison == 0 && hour1.CompareTo(hour2) > 0))
                         {
                             dgvr = grid.Rows[i];
-                            object[] tmp = new object[] { dgvr.Cells[0].Value, dgvr.Cells[1].Value, dgvr.Cells[2].Value, dgvr.Cells[3].Value };
+                            object[] values = new object[] { dgvr.Cells[0].Value, dgvr.Cells[1].Value, dgvr.Cells[2].Value, dgvr.Cells[3].Value };
                             dgvr = grid.Rows[i + 1];
-                            object[] tmp2 = new object[] { dgvr.Cells[0].Value, dgvr.Cells[1].Value, dgvr.Cells[2].Value, dgvr.Cells[3].Value };
-                            grid.Rows[i].SetValues(tmp2);
-                            grid.Rows[i + 1].SetValues(tmp);
-                            end = true;
+                            object[] nextValues = new object[] { dgvr.Cells[0].Value, dgvr.Cells[1].Value, dgvr.Cells[2].Value, dgvr.Cells[3].Value };
+                            grid.Rows[i].SetValues(nextValues);
+                            grid.Rows[i + 1].SetValues(values);
+                            swapped = true;
                         }
                     }
                     else
@@ -175,12 +175,12 @@ namespace TalsaVo.Src.FileTransfert
                         if ((comparaison < 0) || (comparaison == 0 && hour1.CompareTo(hour2) < 0))
                         {
                             dgvr = grid.Rows[i];
-                            object[] tmp = new object[] { dgvr.Cells[0].Value, dgvr.Cells[1].Value, dgvr.Cells[2].Value, dgvr.Cells[3].Value };
+                            object[] values = new object[] { dgvr.Cells[0].Value, dgvr.Cells[1].Value, dgvr.Cells[2].Value, dgvr.Cells[3].Value };
                             dgvr = grid.Rows[i + 1];
-                            object[] tmp2 = new object[] { dgvr.Cells[0].Value, dgvr.Cells[1].Value, dgvr.Cells[2].Value, dgvr.Cells[3].Value };
-                            grid.Rows[i].SetValues(tmp2);
-                            grid.Rows[i + 1].SetValues(tmp);
-                            end = true;
+                            object[] nextValues = new object[] { dgvr.Cells[0].Value, dgvr.Cells[1].Value, dgvr.Cells[2].Value, dgvr.Cells[3].Value };
+                            grid.Rows[i].SetValues(nextValues);
+                            grid.Rows[i + 1].SetValues(values);
+                            swapped = true;
                         }
                     }
                 }

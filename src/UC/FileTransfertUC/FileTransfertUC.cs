@@ -127,7 +127,7 @@ namespace TalsaVo.Src.UC.FileTransfertUC
 			this.brwBtn.TabIndex = 1;
 			this.brwBtn.Text = "Browse...";
 			this.brwBtn.UseVisualStyleBackColor = true;
-			this.brwBtn.Click += new System.EventHandler(this.brwFtpBtn_Click);
+			this.brwBtn.Click += new System.EventHandler(this.brwBtn_Click);
 			// 
 			// filesToUploadTxtBox
 			// 
@@ -247,7 +247,7 @@ namespace TalsaVo.Src.UC.FileTransfertUC
 			this.refreshBtn.TabIndex = 1;
 			this.refreshBtn.Text = "Refresh";
 			this.refreshBtn.UseVisualStyleBackColor = true;
-			this.refreshBtn.Click += new System.EventHandler(this.refreshListFtpBtn_Click);
+			this.refreshBtn.Click += new System.EventHandler(this.refreshBtn_Click);
 			// 
 			// openFileDialogFtp
 			// 
@@ -417,13 +417,11 @@ namespace TalsaVo.Src.UC.FileTransfertUC
 		/// </summary>
 		private bool downloadFromWeb(String remoteFileName, String localFilePath)
 		{
-			var httpAddress = HttpAddress + filesTransfert.RemoteDirectoryPath;
-			var success = Transaction.downloadFromWeb(httpAddress + "/" + Util.encodeFileName(remoteFileName), localFilePath);
-			return success;
-
+			var remoteDirUrl = HttpAddress + filesTransfert.RemoteDirectoryPath;
+			return Transaction.downloadFromWeb(remoteDirUrl + "/" + Util.encodeFileName(remoteFileName), localFilePath);
 		}
 
-		void brwFtpBtn_Click(Object sender, System.EventArgs e)
+		void brwBtn_Click(Object sender, System.EventArgs e)
 		{
 			openFileDialogFtp.DefaultExt = filesTransfert.Extension;
 			openFileDialogFtp.Filter = filter;
@@ -453,12 +451,12 @@ namespace TalsaVo.Src.UC.FileTransfertUC
 				}
 				// With no matching FTP profile, a default FavoriteFTP is used rather than
 				// aborting.
-				var ftp = Settings.Instance.getFTP(Datas.Instance.FtpProfil);
-				if (ftp == null)
+				var favorite = Settings.Instance.getFTP(Datas.Instance.FtpProfil);
+				if (favorite == null)
 				{
-					ftp = new FavoriteFTP();
+					favorite = new FavoriteFTP();
 				}
-				bool success = Transaction.uploadToFtp(ftp.FtpAddress, filesTransfert.RemoteDirectoryPath, filesToUploadTxtBox.Text);
+				bool success = Transaction.uploadToFtp(favorite.FtpAddress, filesTransfert.RemoteDirectoryPath, filesToUploadTxtBox.Text);
 
 				if (success)
 				{
@@ -474,7 +472,7 @@ namespace TalsaVo.Src.UC.FileTransfertUC
 			Wait.Instance.stopAnimation();
 		}
 
-		void refreshListFtpBtn_Click(Object sender, EventArgs e)
+		void refreshBtn_Click(Object sender, EventArgs e)
 		{
 			Wait.Instance.startAnimation("Refreshing...");
 			dataGridViewFile.Rows.Clear();
@@ -485,8 +483,8 @@ namespace TalsaVo.Src.UC.FileTransfertUC
 				// unparsable date throws here.
 				for (int i = 0; i < tabData.Length; i++)
 				{
-					var file = tabData[i].Split('|');
-					var row = new object[] { i + 1, file[1], DateTime.ParseExact(file[2], "dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture), file[3] };
+					var fields = tabData[i].Split('|');
+					var row = new object[] { i + 1, fields[1], DateTime.ParseExact(fields[2], "dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture), fields[3] };
 					this.dataGridViewFile.Rows.Add(row);
 
 				}
@@ -575,8 +573,8 @@ namespace TalsaVo.Src.UC.FileTransfertUC
 
 					}
 				}
-				// In merge mode this runs right after the modal dialog closes, so a second delete
-				// in mergeBtn_Click finds no file.
+				// In merge mode this runs after the modal dialog closes, when mergeBtn_Click has
+				// already deleted the file, so this second delete finds none.
 				try
 				{
 					File.Delete(tempFilePath);
@@ -645,8 +643,8 @@ namespace TalsaVo.Src.UC.FileTransfertUC
 			{
 				foreach (LineStruct line in modifiedLines)
 				{
-					String[] tabdata = line.Text.Split(new char[] { '=' }, 2);
-					IniFile.setValue(line.Section.SectionName, tabdata[0].Trim(), tabdata[1].Trim(), this.localFilePath);
+					String[] keyValue = line.Text.Split(new char[] { '=' }, 2);
+					IniFile.setValue(line.Section.SectionName, keyValue[0].Trim(), keyValue[1].Trim(), this.localFilePath);
 					written++;
 				}
 			}
@@ -673,18 +671,17 @@ namespace TalsaVo.Src.UC.FileTransfertUC
 		/// </summary>
 		void loadInThread(Object sender, DoWorkEventArgs e)
 		{
-			var map = Settings.Instance.getFTP(Datas.Instance.FtpProfil);
-			if (map == null)
+			var favorite = Settings.Instance.getFTP(Datas.Instance.FtpProfil);
+			if (favorite == null)
 			{
-				map = new FavoriteFTP();
+				favorite = new FavoriteFTP();
 			}
 			Extension = ".ini";
 			TypeFile = FileType.INI_MISSION;
-			HttpAddress = map.HttpAddress;
+			HttpAddress = favorite.HttpAddress;
 			// The remote upload folder and the local download folder both end in the campaign
 			// directory, so both sides stay paired per theater.
-			var remote = Path.Combine(map.IniMissionDir, Theaters.Instance.CampaignDir);
-			DirectoryFilesToUpload = remote;
+			DirectoryFilesToUpload = Path.Combine(favorite.IniMissionDir, Theaters.Instance.CampaignDir);
 			DirectoryFilesToDownload = Path.Combine(Falcon.Instance.FalconDir, Theaters.Instance.CampaignDir);
 			MustWriteInLocalFile = false;
 		}

@@ -15,26 +15,26 @@ namespace TalsaVo.Src.UC.FileTransfertUC
 
         private void InitializeComponent()
         {
-            this.richTextBox1 = new System.Windows.Forms.RichTextBox();
+            this.iniFileRichTxtBox = new System.Windows.Forms.RichTextBox();
             this.viewModifsBtn = new System.Windows.Forms.Button();
             this.sectionToCopyGrpBox = new System.Windows.Forms.GroupBox();
             this.iniFileGrpBox = new System.Windows.Forms.GroupBox();
             this.iniFileGrpBox.SuspendLayout();
             this.SuspendLayout();
             // 
-            // richTextBox1
+            // iniFileRichTxtBox
             // 
-            this.richTextBox1.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            this.iniFileRichTxtBox.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
             | System.Windows.Forms.AnchorStyles.Left)
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.richTextBox1.Location = new System.Drawing.Point(6, 19);
-            this.richTextBox1.Name = "richTextBox1";
-            this.richTextBox1.Size = new System.Drawing.Size(299, 218);
-            this.richTextBox1.TabIndex = 0;
-            this.richTextBox1.TabStop = false;
-            this.richTextBox1.Text = "";
-            this.richTextBox1.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.richTextBox1_MouseDoubleClick);
-            this.richTextBox1.MouseUp += new System.Windows.Forms.MouseEventHandler(this.richTextBox1_MouseUp);
+            this.iniFileRichTxtBox.Location = new System.Drawing.Point(6, 19);
+            this.iniFileRichTxtBox.Name = "iniFileRichTxtBox";
+            this.iniFileRichTxtBox.Size = new System.Drawing.Size(299, 218);
+            this.iniFileRichTxtBox.TabIndex = 0;
+            this.iniFileRichTxtBox.TabStop = false;
+            this.iniFileRichTxtBox.Text = "";
+            this.iniFileRichTxtBox.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.iniFileRichTxtBox_MouseDoubleClick);
+            this.iniFileRichTxtBox.MouseUp += new System.Windows.Forms.MouseEventHandler(this.iniFileRichTxtBox_MouseUp);
             // 
             // viewModifsBtn
             // 
@@ -45,7 +45,7 @@ namespace TalsaVo.Src.UC.FileTransfertUC
             this.viewModifsBtn.TabIndex = 1;
             this.viewModifsBtn.Text = "View Modifications";
             this.viewModifsBtn.UseVisualStyleBackColor = true;
-            this.viewModifsBtn.Click += new System.EventHandler(this.button1_Click);
+            this.viewModifsBtn.Click += new System.EventHandler(this.viewModifsBtn_Click);
             // 
             // sectionToCopyGrpBox
             // 
@@ -63,7 +63,7 @@ namespace TalsaVo.Src.UC.FileTransfertUC
             | System.Windows.Forms.AnchorStyles.Left)
             | System.Windows.Forms.AnchorStyles.Right)));
             this.iniFileGrpBox.Controls.Add(this.viewModifsBtn);
-            this.iniFileGrpBox.Controls.Add(this.richTextBox1);
+            this.iniFileGrpBox.Controls.Add(this.iniFileRichTxtBox);
             this.iniFileGrpBox.Location = new System.Drawing.Point(166, 0);
             this.iniFileGrpBox.Name = "iniFileGrpBox";
             this.iniFileGrpBox.Size = new System.Drawing.Size(311, 272);
@@ -84,7 +84,7 @@ namespace TalsaVo.Src.UC.FileTransfertUC
             this.PerformLayout();
         }
 
-        private System.Windows.Forms.RichTextBox richTextBox1;
+        private System.Windows.Forms.RichTextBox iniFileRichTxtBox;
         private System.Windows.Forms.Button viewModifsBtn;
         private System.Windows.Forms.GroupBox sectionToCopyGrpBox;
         private System.Windows.Forms.GroupBox iniFileGrpBox;

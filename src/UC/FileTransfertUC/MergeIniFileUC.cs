@@ -28,7 +28,7 @@ namespace TalsaVo.Src.UC.FileTransfertUC
 
         public void readFile(string localFilePath)
         {
-            richTextBox1.LoadFile(localFilePath, RichTextBoxStreamType.PlainText);
+            iniFileRichTxtBox.LoadFile(localFilePath, RichTextBoxStreamType.PlainText);
             this.arrSections = IniFile.getSections(localFilePath);
             createGroupBox();
         }
@@ -71,31 +71,31 @@ namespace TalsaVo.Src.UC.FileTransfertUC
                 i++;
             }
             
-            Button allCheck = new Button();
-            allCheck.Text = "Select All";
-            allCheck.AutoSize = true;
+            Button selectAllBtn = new Button();
+            selectAllBtn.Text = "Select All";
+            selectAllBtn.AutoSize = true;
 
-            allCheck.TabIndex = i;
-            allCheck.Location = new System.Drawing.Point(18, (check != null ? check.Location.Y : 0) + 35);
-            allCheck.Click += new EventHandler(selectAllSections);
+            selectAllBtn.TabIndex = i;
+            selectAllBtn.Location = new System.Drawing.Point(18, (check != null ? check.Location.Y : 0) + 35);
+            selectAllBtn.Click += new EventHandler(selectAllSections);
 
-            sectionToCopyGrpBox.Controls.Add(allCheck);
+            sectionToCopyGrpBox.Controls.Add(selectAllBtn);
 
             iniFileGrpBox.Location = new System.Drawing.Point(sectionToCopyGrpBox.Width + 17, 0);
         }
 
         private void selectAllSections (object sender, EventArgs e)
         {
-            Button check = (Button)sender;
+            Button selectAllBtn = (Button)sender;
 
             bool isChecked = true;
 
-            if (check.Text == "Select All")
+            if (selectAllBtn.Text == "Select All")
             {
-                check.Text = "Unselect All";
+                selectAllBtn.Text = "Unselect All";
                 isChecked = true;
             }
-            else { check.Text = "Select All"; isChecked = false; }
+            else { selectAllBtn.Text = "Select All"; isChecked = false; }
             
             IEnumerator e2 = sectionToCopyGrpBox .Controls.GetEnumerator();
             
@@ -103,8 +103,8 @@ namespace TalsaVo.Src.UC.FileTransfertUC
             {
                 if (e2.Current is CheckBox)
                 {
-                    CheckBox temp = (CheckBox)e2.Current;
-                    temp.Checked = isChecked;
+                    CheckBox check = (CheckBox)e2.Current;
+                    check.Checked = isChecked;
                 }
             }            
         }
@@ -123,7 +123,7 @@ namespace TalsaVo.Src.UC.FileTransfertUC
             }
             else
             {
-                endLine = richTextBox1.Lines.Length - 1;
+                endLine = iniFileRichTxtBox.Lines.Length - 1;
             }
 
             for (int i = startLine + 1; i < endLine; i++)
@@ -139,16 +139,16 @@ namespace TalsaVo.Src.UC.FileTransfertUC
         {
             LineStruct currentLine = new LineStruct();
             currentLine.IndexLine = indexLine;
-            currentLine.Text = richTextBox1.Lines[indexLine].Trim();
+            currentLine.Text = iniFileRichTxtBox.Lines[indexLine].Trim();
             // trouve la section associée a cette ligne
             currentLine.Section = Section.getSectionOfLine(arrSections, indexLine);
             if (currentLine.Section != null)
             {
                 // coloration des champs sélectionné
-                richTextBox1.SelectionStart = richTextBox1.GetFirstCharIndexFromLine(indexLine);
-                richTextBox1.SelectionLength = currentLine.Text.Length;
-                richTextBox1.SelectionBackColor = selectedColor;
-                richTextBox1.SelectionLength = 0;
+                iniFileRichTxtBox.SelectionStart = iniFileRichTxtBox.GetFirstCharIndexFromLine(indexLine);
+                iniFileRichTxtBox.SelectionLength = currentLine.Text.Length;
+                iniFileRichTxtBox.SelectionBackColor = selectedColor;
+                iniFileRichTxtBox.SelectionLength = 0;
 
                 // ajoute la ligne aux lignes a copier si pas déjà fait
                 if (!arrSelectedLines.ContainsKey(currentLine.IndexLine))
@@ -161,11 +161,11 @@ namespace TalsaVo.Src.UC.FileTransfertUC
         private void unselectLine (int indexLine)
         {
             // déselectionne une ligne
-            int charIndex = richTextBox1.GetFirstCharIndexFromLine(indexLine);
-            richTextBox1.SelectionStart = charIndex;
-            richTextBox1.SelectionLength = richTextBox1.Lines[indexLine].Length;
-            richTextBox1.SelectionBackColor = noSelectedColor;
-            richTextBox1.SelectionLength = 0;
+            int charIndex = iniFileRichTxtBox.GetFirstCharIndexFromLine(indexLine);
+            iniFileRichTxtBox.SelectionStart = charIndex;
+            iniFileRichTxtBox.SelectionLength = iniFileRichTxtBox.Lines[indexLine].Length;
+            iniFileRichTxtBox.SelectionBackColor = noSelectedColor;
+            iniFileRichTxtBox.SelectionLength = 0;
 
             // supprime la ligne aux lignes a copier si déjà fait
             removeSelectedLine(indexLine);
@@ -192,40 +192,40 @@ namespace TalsaVo.Src.UC.FileTransfertUC
             }
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void viewModifsBtn_Click(object sender, EventArgs e)
         {
             StringBuilder sb = new StringBuilder(Util.EMPTY_STRING);
-            StringBuilder[] arrStr = new StringBuilder[arrSections.Length];
-            bool[] arrBool = new bool[arrStr.Length];
+            StringBuilder[] sectionTexts = new StringBuilder[arrSections.Length];
+            bool[] sectionModified = new bool[sectionTexts.Length];
 
             int i = 0;
             IEnumerator e2 = arrSections.GetEnumerator();
             while (e2.MoveNext())
             {
-                arrStr[i] = new StringBuilder(Util.EMPTY_STRING);
-                arrStr[i].Append('[').Append(((Section)e2.Current).SectionName).Append(']').Append(Environment.NewLine);
+                sectionTexts[i] = new StringBuilder(Util.EMPTY_STRING);
+                sectionTexts[i].Append('[').Append(((Section)e2.Current).SectionName).Append(']').Append(Environment.NewLine);
                 i++;
             }
 
-            ArrayList a = new ArrayList(arrSelectedLines.Values);
+            ArrayList arrLines = new ArrayList(arrSelectedLines.Values);
             i = 0;
-            a.Sort();
-            e2 = a.GetEnumerator();
+            arrLines.Sort();
+            e2 = arrLines.GetEnumerator();
             LineStruct linestruct;
             while (e2.MoveNext())
             {
                 linestruct = (LineStruct)e2.Current;
-                arrStr[linestruct.Section.IndexSection].Append("\t").Append(linestruct.Text).Append(Environment.NewLine);
-                arrBool[linestruct.Section.IndexSection] = true;
+                sectionTexts[linestruct.Section.IndexSection].Append("\t").Append(linestruct.Text).Append(Environment.NewLine);
+                sectionModified[linestruct.Section.IndexSection] = true;
             }
 
             sb.Append("The following fields will be modified:  ").Append(Environment.NewLine).Append(Environment.NewLine);
             i = 0;
             int nbModifs = 0;
-            e2 = arrStr.GetEnumerator();
+            e2 = sectionTexts.GetEnumerator();
             while (e2.MoveNext())
             {
-                if (arrBool[i])
+                if (sectionModified[i])
                 {
                     nbModifs++;
                     sb.Append(((StringBuilder)e2.Current).ToString()).Append(Environment.NewLine);
@@ -240,11 +240,11 @@ namespace TalsaVo.Src.UC.FileTransfertUC
             else { Display.info("Nothing to merge."); }
         }
 
-        private void richTextBox1_MouseDoubleClick(object sender, MouseEventArgs e)
+        private void iniFileRichTxtBox_MouseDoubleClick(object sender, MouseEventArgs e)
         {
-            int firstCharIndex = 0, lineIndex = richTextBox1.GetLineFromCharIndex(richTextBox1.SelectionStart);
-            firstCharIndex = richTextBox1.GetFirstCharIndexFromLine(lineIndex);
-            richTextBox1.SelectionLength = 0;            
+            int firstCharIndex = 0, lineIndex = iniFileRichTxtBox.GetLineFromCharIndex(iniFileRichTxtBox.SelectionStart);
+            firstCharIndex = iniFileRichTxtBox.GetFirstCharIndexFromLine(lineIndex);
+            iniFileRichTxtBox.SelectionLength = 0;            
             if (!isLineSelected(lineIndex))
             {
                 selectLine(lineIndex);
@@ -255,18 +255,18 @@ namespace TalsaVo.Src.UC.FileTransfertUC
             }
         }
 
-        private void richTextBox1_MouseUp(object sender, MouseEventArgs e)
+        private void iniFileRichTxtBox_MouseUp(object sender, MouseEventArgs e)
         {
-            int charIndex1 = richTextBox1.GetLineFromCharIndex(richTextBox1.SelectionStart);
-            int charIndex2 = richTextBox1.GetLineFromCharIndex(richTextBox1.SelectionStart + richTextBox1.SelectionLength);
+            int firstLine = iniFileRichTxtBox.GetLineFromCharIndex(iniFileRichTxtBox.SelectionStart);
+            int lastLine = iniFileRichTxtBox.GetLineFromCharIndex(iniFileRichTxtBox.SelectionStart + iniFileRichTxtBox.SelectionLength);
             
-            int firstCharIndex = richTextBox1.GetFirstCharIndexFromLine(charIndex1);
-            int lastCharIndex = richTextBox1.GetFirstCharIndexFromLine(charIndex2 + 1);            
+            int firstCharIndex = iniFileRichTxtBox.GetFirstCharIndexFromLine(firstLine);
+            int lastCharIndex = iniFileRichTxtBox.GetFirstCharIndexFromLine(lastLine + 1);            
             
-            if (richTextBox1.SelectionLength > 0)
+            if (iniFileRichTxtBox.SelectionLength > 0)
             {
-                richTextBox1.SelectionLength = 0;
-                for (int i = charIndex1; i <= charIndex2; i++)
+                iniFileRichTxtBox.SelectionLength = 0;
+                for (int i = firstLine; i <= lastLine; i++)
                 {
                     if (!isLineSelected(i))
                     {
