@@ -27,9 +27,9 @@ namespace TalsaVo.Src.Settings_Launcher
         private string ftpAddress = "";
         private string login = "";
         /// <summary>
-        /// Defaults to 21 (0x15), the standard FTP control port.
+        /// Defaults to 21, the standard FTP control port.
         /// </summary>
-        private int port = 0x15;
+        private int port = 21;
 
         public FavoriteFTP()
         {
